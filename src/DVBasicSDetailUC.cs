@@ -8,7 +8,6 @@ using OptionManagement;
 
 namespace OptionDialog
 {
-    public delegate void SetStringEventHandler(string str);
     /// <summary>
     /// DVデバイスパネル、タブ「基本設定」ユーザーコントロール
     /// </summary>

@@ -4,7 +4,6 @@ using System.Security.Principal;
 using System.IO;
 using System.ComponentModel;
 using System.Drawing.Design;
-using OptionManager;
 using GlossaryLibrary;
         
 namespace OptionDialog

@@ -617,7 +617,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmAutoSubmitEmailClass":
                     {
                         FdrPrpSubDmAutoSubmitEmailClass oj = (FdrPrpSubDmAutoSubmitEmailClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -629,7 +629,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmROAutoSubmitEmailClass":
                     {
                         FdrPrpSubDmROAutoSubmitEmailClass oj = (FdrPrpSubDmROAutoSubmitEmailClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -641,7 +641,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmAutoSubmitFTPClass":
                     {
                         FdrPrpSubDmAutoSubmitFTPClass oj = (FdrPrpSubDmAutoSubmitFTPClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -653,7 +653,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmROAutoSubmitFTPClass":
                     {
                         FdrPrpSubDmROAutoSubmitFTPClass oj = (FdrPrpSubDmROAutoSubmitFTPClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -662,10 +662,10 @@ namespace OptionDialog
                             return oj.Profile;
                         }
                     }
-                case "FdrPrpSubDmCleaningClass":
+                case "FdrPrpSubCleaningClass":
                     {
                         FdrPrpSubCleaningClass oj = (FdrPrpSubCleaningClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -677,7 +677,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmROCleaningClass":
                     {
                         FdrPrpSubDmROCleaningClass oj = (FdrPrpSubDmROCleaningClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -689,7 +689,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmPurgeClass":
                     {
                         FdrPrpSubDmPurgeClass oj = (FdrPrpSubDmPurgeClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -701,7 +701,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmROPurgeClass":
                     {
                         FdrPrpSubDmROPurgeClass oj = (FdrPrpSubDmROPurgeClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -710,10 +710,10 @@ namespace OptionDialog
                             return oj.Target;
                         }
                     }
-                case "FdrPrpSubDmFormatConversionClass":
+                case "FdrPrpSubFormatConversionClass":
                     {
                         FdrPrpSubFormatConversionClass oj = (FdrPrpSubFormatConversionClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -725,7 +725,7 @@ namespace OptionDialog
                 case "FdrPrpSubDmROFormatConversionClass":
                     {
                         FdrPrpSubDmROFormatConversionClass oj = (FdrPrpSubDmROFormatConversionClass)value;
-                        if (oj.Enabled == false)
+                        if (oj.Enabled == YesNoType.No)
                         {
                             return oj.Enabled.ToString();
                         }
@@ -758,7 +758,7 @@ namespace OptionDialog
             if (context.Instance is IFdrPrpGroupApplyMembers)
             {
                 IFdrPrpGroupApplyMembers gApply = (IFdrPrpGroupApplyMembers)(context.Instance);
-                if (gApply.ApplyMembers == false)
+                if (gApply.ApplyMembers == YesNoType.No)
                 {
                     if (context.Instance.GetType() != typeof(YesNoType))
                     {

@@ -1156,7 +1156,7 @@ namespace OptionDialog
 			}
 		}
 
-		internal api OlyKeepDataFd
+		internal api VelvodorKeepDataFd
 		{
 			get
 			{
@@ -1253,7 +1253,7 @@ namespace OptionDialog
 		/// The same loading as in the read-only path class: non-null sources refill all eight
 		/// slots, and null leaves them as they were.
 		/// </summary>
-		internal api OlyKeepDataFd
+		internal api VelvodorKeepDataFd
 		{
 			get
 			{

@@ -18,10 +18,15 @@ namespace OptionDialog
         /// <summary>
         /// 親の値を保持
         /// </summary>
-        protected internal virtual GlossaryLibrary.api VelvodorDataKeepDl
+        protected internal virtual GlossaryLibrary.api OlyDataKeepDl
         {
             get { return _objVelvodorDataKeepDl; }
             set { _objVelvodorDataKeepDl = value; }
+        }
+        protected internal virtual GlossaryLibrary.api VelvodorDataKeepDl
+        {
+            get { return OlyDataKeepDl; }
+            set { OlyDataKeepDl = value; }
         }
         private OptionManagement.CacheOptionManager _objCacheOptionManager;
         /// <summary>

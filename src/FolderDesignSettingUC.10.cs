@@ -3,14 +3,8 @@ using System.Windows.Forms;
 using System.Text;
 using System.Collections;
 using System.IO;
-using Common.WinFaxAPI;
 using GlossaryLibrary;
 using OptionXML;
-using LoadGlossary;
-using GlossaryLibrary.DataProcess;
-using OptionDialog.Util;
-using OptionManager;
-using Common.ActiveDirectory;
 using System.Windows.Forms.Design;
 
 namespace OptionDialog

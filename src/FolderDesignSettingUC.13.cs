@@ -5,7 +5,6 @@ using GlossaryLibrary;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using OptionParameter;
 
 namespace OptionDialog
 {

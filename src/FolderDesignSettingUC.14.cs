@@ -312,7 +312,7 @@ namespace OptionDialog
             // Assumes a node is selected; a null SelectedNode would throw here.
             uint uiTagNo = Convert.ToUInt32(selectedNode.Tag);
             objCreateDialog.BasePath = GetFolderPath(_hstProperties[uiTagNo]);
-            objCreateDialog.OlyKeepDataDl = _objOlyDataKeepDl;
+            objCreateDialog.OlyKeepDataDl = _objVelvodorDataKeepDl;
             objCreateDialog.SetControls();
 
             if (objCreateDialog.ShowDialog() == DialogResult.OK)
@@ -889,9 +889,9 @@ namespace OptionDialog
         private void _ucSettingDetail_ReturnBtnClecked()
         {
             //戻るボタンのクリック通知
-            if (bi != null)
+            if (ReturnBtnClicked != null)
             {
-                bi();
+                ReturnBtnClicked();
             }
         }
         #endregion

@@ -536,19 +536,19 @@ namespace OptionDialog
         internal bool AutoSendViaEmail_ChangeCategoryRequested()
         {
             // プロファイルが登録されていない
-            if (bh != null)
+            if (MoveToEmailFTPResuested != null)
             {
-                // The count is only queried when bh is set. With no bh the method returns false,
+                // The count is only queried when MoveToEmailFTPResuested is set. With no MoveToEmailFTPResuested the method returns false,
                 // and the change is allowed without any profile check.
                 int iCount = CacheOptMgr.GetCfgMfEmailProfileCount();
                 if (iCount == 0)
                 {
                     if (CommonMessageBox.Show(_strTxtMsgNoEmailProfile, _strTxtMsgTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        bh(EmailFTPSettingUC.SubCategoryType.Email.ToString());
+                        MoveToEmailFTPResuested(EmailFTPSettingUC.SubCategoryType.Email.ToString());
                     }
                     // The change is cancelled whether the user answers Yes or No. Yes only asks
-                    // the parent, through bh, to open the e-mail profile page.
+                    // the parent, through MoveToEmailFTPResuested, to open the e-mail profile page.
                     return true;
                 }
             }
@@ -563,7 +563,7 @@ namespace OptionDialog
         internal bool AutoSendViaFTP_ChangeCategoryRequested()
         {
             // プロファイルが登録されていない
-            if (bh != null)
+            if (MoveToEmailFTPResuested != null)
             {
                 // This follows the same rules as the e-mail version, using the FTP profile count
                 // and the FTP sub-category name.
@@ -572,10 +572,10 @@ namespace OptionDialog
                 {
                     if (CommonMessageBox.Show(_strTxtMsgNoFTPProfile, _strTxtMsgTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        bh(EmailFTPSettingUC.SubCategoryType.FTP.ToString());
+                        MoveToEmailFTPResuested(EmailFTPSettingUC.SubCategoryType.FTP.ToString());
                     }
                     // The change is cancelled whether the user answers Yes or No. Yes only asks
-                    // the parent, through bh, to open the FTP profile page.
+                    // the parent, through MoveToEmailFTPResuested, to open the FTP profile page.
                     return true;
                 }
             }

@@ -9,7 +9,6 @@ using System.Xml.Schema;
 using System.Net.Sockets;
 using OptionManagement;
 using OptionXML;
-using GlossaryManagement;
 using System.Data.SqlClient;
 
 namespace OptionDialog

@@ -12,6 +12,7 @@ using System.DirectoryServices;
 
 using System.Drawing.Text;
 using OptionDialog;
+using static OptionDialog.OptionBaseForm;
 namespace OptionDialog
 {
     public partial class FolderDesignSettingUC : SettingUC

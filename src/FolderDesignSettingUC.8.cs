@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using OMManager;
-using OptionDialog.Resources;
 
 namespace OptionDialog
 {

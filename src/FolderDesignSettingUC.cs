@@ -24,8 +24,8 @@ namespace OptionDialog
 		private ArrayList _aryFolderList = new ArrayList();
 
 		private FDSettingDetailUC _ucSettingDetail = null;
-		private GlossaryLibrary.api _objOlyDataKeepFd;
-		private GlossaryLibrary.api _objOlyDataKeepDl;
+		private GlossaryLibrary.api _objVelvodorDataKeepFd;
+		private GlossaryLibrary.api _objVelvodorDataKeepDl;
 		private string _strTxtTreeView = "";
 		private string _strTxtCustomFolder = "";
 		private string _strTxtNew = "";
@@ -119,16 +119,16 @@ namespace OptionDialog
 		/// </summary>
 		public GlossaryLibrary.api OlyKeepDataFd
 		{
-			get { return _objOlyDataKeepFd; }
-			set { _objOlyDataKeepFd = value; }
+			get { return _objVelvodorDataKeepFd; }
+			set { _objVelvodorDataKeepFd = value; }
 		}
 		/// <summary>
 		/// ílÇì¸óÕÇ∑ÇÈ
 		/// </summary>
 		public GlossaryLibrary.api OlyKeepDataDl
 		{
-			get { return _objOlyDataKeepDl; }
-			set { _objOlyDataKeepDl = value; }
+			get { return _objVelvodorDataKeepDl; }
+			set { _objVelvodorDataKeepDl = value; }
 		}
 
 		/// <summary>
@@ -466,7 +466,7 @@ namespace OptionDialog
 				this._ucSettingDetail.Profile = this.Profile;
 				this._ucSettingDetail.PropertyHash = this._hstProperties;
 				this._ucSettingDetail.CacheOptMgr = this.CacheOptMgr;
-				this._ucSettingDetail.OlyKeepDataFd = this._objOlyDataKeepFd;
+				this._ucSettingDetail.OlyKeepDataFd = this._objVelvodorDataKeepFd;
 				this._ucSettingDetail.CheckApply += new CheckEventHandler(this.OnCheckApply);
 				this._ucSettingDetail.OptionEdited += new SimpleEventHandler(this.OnOptionEdited);
 				this._ucSettingDetail.FolderEnabledChanged += new SetBoolEventHandler(this._ucSettingDetail_FolderEnabledChanged);

@@ -52,16 +52,16 @@ namespace OptionDialog
 			_strTxtMsgNoEmailProfile = _objVelvodorDataKeepFd.GetDataString(55);
 			_strTxtMsgNoFTPProfile = _objVelvodorDataKeepFd.GetDataString(56);
 			_strTxtMsgFinishedSetting = _objVelvodorDataKeepFd.GetDataString(57);
-			_strTxtMsgAddFolderBelongingParentFolder = VelvodorKeepDataFd.GetDataString(111);
-			_strTxtMsgAddFolderBelongingChildFolder = VelvodorKeepDataFd.GetDataString(112);
-			_strTxtMsgChangeEnabledUseWFDownload = VelvodorKeepDataFd.GetDataString(113);
-			_strTxtMsgChangeEnabledUseWFDirrec = VelvodorKeepDataFd.GetDataString(114);
-			_strTxtMsgChangeEnabledUseWFAutoCollectRule = VelvodorKeepDataFd.GetDataString(115);
-			_strTxtMsgChangeEnabledUseWFAutoClassification = VelvodorKeepDataFd.GetDataString(116);
+			_strTxtMsgAddFolderBelongingParentFolder = OlyKeepDataFd.GetDataString(111);
+			_strTxtMsgAddFolderBelongingChildFolder = OlyKeepDataFd.GetDataString(112);
+			_strTxtMsgChangeEnabledUseWFDownload = OlyKeepDataFd.GetDataString(113);
+			_strTxtMsgChangeEnabledUseWFDirrec = OlyKeepDataFd.GetDataString(114);
+			_strTxtMsgChangeEnabledUseWFAutoCollectRule = OlyKeepDataFd.GetDataString(115);
+			_strTxtMsgChangeEnabledUseWFAutoClassification = OlyKeepDataFd.GetDataString(116);
 
 			// 自動送信通知文言
-			_strTitleAutoSendAlert = VelvodorKeepDataDl.GetDataString(348);
-			_strTxtMegAutoSendAlert = VelvodorKeepDataDl.GetDataString(347);
+			_strTitleAutoSendAlert = OlyKeepDataDl.GetDataString(348);
+			_strTxtMegAutoSendAlert = OlyKeepDataDl.GetDataString(347);
 
 			//FolderDesignSettingUCComClassに用語データのセットを行う
 			FDComClass.HelpEnabled = _objVelvodorDataKeepFd.GetDataString(34);
@@ -117,7 +117,7 @@ namespace OptionDialog
 
 			
 			// 共通フォルダのデータ
-			VelvodorDataFd = _objVelvodorDataKeepFd;
+			OlyDataFd = _objVelvodorDataKeepFd;
 
 			// ツリービューの表示文言
 			htbTreeViewStrings.Add(FolderType.User, _objVelvodorDataKeepFd.GetDataString(117));

@@ -22,8 +22,6 @@ using OptionXML;
 
 
 using Hashtable = System.Collections.Hashtable;
-using Option_Form;
-using OptionManager;
 
 
 

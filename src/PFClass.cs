@@ -96,9 +96,9 @@ namespace OptionDialog
 		// constructor
 		public FdrPrpOutboxClass()
 		{
-			_objEnabled.Parent	= (IContrIfc)this;
-			_objPath.Parent		= (IContrIfc)this;
-			_objName.Parent		= (IContrIfc)this;
+			_objEnabled.Parent	= this;
+			_objPath.Parent		= this;
+			_objName.Parent		= this;
 		}
 
 		#endregion
@@ -305,11 +305,11 @@ namespace OptionDialog
 			// The base constructor has already run and parented Enabled, Path and Name to this
 			// same instance, so these three lines set the same value again. Encryption and
 			// Password exist only at this level, so they must be parented here.
-			_objEnabled.Parent = (IContrIfc)this;
-			_objPath.Parent = (IContrIfc)this;
-			_objName.Parent = (IContrIfc)this;
-			_objEncryption.Parent = (IContrIfc)this;
-			_objPassword.Parent = (IContrIfc)this;
+			_objEnabled.Parent = this;
+			_objPath.Parent = this;
+			_objName.Parent = this;
+			_objEncryption.Parent = this;
+			_objPassword.Parent = this;
 
 			_folderType = uFolderType;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using GlossaryLibrary;
-using OptionManager;
 
 ////
 //
@@ -84,7 +83,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnEnabled = value;
 					this.SetChangeValue( "Enabled" );
@@ -105,7 +104,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnLocked = value;
 					this.SetChangeValue( "Locked" );
@@ -144,7 +143,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					// Out-of-range periods are clamped, not rejected: 0 or a negative value
 					// becomes 1, 120 becomes 99.
@@ -181,7 +180,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._strUnit = value;
 					this.SetChangeValue( "Unit" );
@@ -202,7 +201,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._strOption = value;
 					this.SetChangeValue( "Option" );
@@ -365,7 +364,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnEnabled = value;
 					this.SetChangeValue( "Enabled" );
@@ -386,7 +385,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnLocked = value;
 					this.SetChangeValue( "Locked" );
@@ -407,7 +406,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					// The format is stored before the attribute default is applied, because the
 					// Attribute setter may overwrite the format field with the one its table
@@ -463,7 +462,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._strAttribute = value;
 					this.SetChangeValue( "Attribute" );
@@ -523,7 +522,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnOriginalDeletion = value;
 					this.SetChangeValue( "OriginalDeletion" );
@@ -691,7 +690,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnEnabled = value;
 					this.SetChangeValue( "Enabled" );
@@ -713,7 +712,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnLocked = value;
 					this.SetChangeValue( "Locked" );
@@ -755,7 +754,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					// Here the change is recorded before the value is clamped, unlike the cleaning
 					// class, so anything reacting to SetChangeValue at that moment still reads the
@@ -794,7 +793,7 @@ namespace OptionDialog
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					// Again the change is signalled before the unit field is updated, so a handler
 					// reading Unit during the call sees the previous unit.

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using GlossaryLibrary;
-using OptionManager;
 
 ////
 //
@@ -80,7 +79,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._blnEnabled = value;
                 }
@@ -100,7 +99,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._blnLocked = value;
                 }
@@ -121,7 +120,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strProfile = value;
                 }
@@ -140,7 +139,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strTO = value;
                 }
@@ -159,7 +158,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strCC = value;
                 }
@@ -178,7 +177,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strBCC = value;
                 }
@@ -197,7 +196,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strSubject = value;
                 }
@@ -216,7 +215,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._strBody = value;
                 }
@@ -236,7 +235,7 @@ namespace OptionDialog{
             set
             {
                 // 設定ロック項目の場合はプロパティを更新しない。
-                if ( this._blnFixed == YesNoType.NO ) 
+                if ( this._blnFixed == YesNoType.No ) 
                 {
                     this._blnPrompt = value;
                 }
@@ -322,7 +321,7 @@ namespace OptionDialog{
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnEnabled = value;
 				}
@@ -342,7 +341,7 @@ namespace OptionDialog{
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnLocked = value;
 				}
@@ -363,7 +362,7 @@ namespace OptionDialog{
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._strProfile = value;
 				}
@@ -383,7 +382,7 @@ namespace OptionDialog{
 			set
 			{
 				// 設定ロック項目の場合はプロパティを更新しない。
-				if ( this._blnFixed == YesNoType.NO ) 
+				if ( this._blnFixed == YesNoType.No ) 
 				{
 					this._blnPrompt = value;
 				}

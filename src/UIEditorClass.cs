@@ -270,7 +270,7 @@ namespace OptionDialog
 				{
 					// For the cleaning target, the sub object's own LockFixed and FolderAccess
 					// flags decide. Both must allow editing.
-					if (context.PropertyDescriptor.ComponentType.Name == "FdrPrpSubDmCleaningClass")
+					if (context.PropertyDescriptor.ComponentType.Name == "FdrPrpSubCleaningClass")
 					{
 						FdrPrpSubCleaningClass objValue = (FdrPrpSubCleaningClass)context.Instance;
 						if ((objValue.LockFixed == YesNoType.No) && (objValue.FolderAccess))

@@ -59,9 +59,9 @@ namespace OptionDialog
                 case (int)cmbValueProtocol.cmbValueProtocolFtpS:
                     retPort = cSTANDARDPORTNOFORFTPS;
                     break;
-                // Explicit FTPS gets the same default port as implicit FTPS here, 990.
+                // Explicit FTPS starts on the plain FTP port, 21.
                 case (int)cmbValueProtocol.cmbValueProtocolFtpES:
-                    retPort = cSTANDARDPORTNOFORFTPS;
+                    retPort = cSTANDARDPORTNOFORFTP;
                     break;
                 case (int)cmbValueProtocol.cmbValueProtocolSftp:
                     retPort = cSTANDARDPORTNOFORSFTP;
@@ -144,15 +144,15 @@ namespace OptionDialog
 
             if (sslFlag == true)
             {
-                // SSL with port "990" gives FTPES; SSL with any other port, such as "21", gives
-                // FTPS.
+                // SSL with port "990" gives implicit FTPS; SSL with any other port, such as "21",
+                // gives explicit FTPES.
                 if (port == cSTANDARDPORTNOFORFTPS)
                 {
-                    returnvalue = FtpConnect.FtpProtocolTypeFtpES;
+                    returnvalue = FtpConnect.FtpProtocolTypeFtpS;
                 }
                 else
                 {
-                    returnvalue = FtpConnect.FtpProtocolTypeFtpS;
+                    returnvalue = FtpConnect.FtpProtocolTypeFtpES;
                 }
             }
 

@@ -1,0 +1,4 @@
+namespace OptionDialog
+{
+    internal abstract class FdrPrpFolderCoreClass : FdrPrpBaseClass { }
+}
