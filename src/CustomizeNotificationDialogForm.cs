@@ -341,9 +341,8 @@ namespace OptionDialog
 
             btnPreview.Text = _strTxtbtnPreview;
 
-            // Rows are added in this fixed sequence and each one is slotted by its saved order.
-            // The final positions are only correct when the saved orders are a permutation of
-            // 1..17. Duplicates or gaps change the result depending on which row was added first.
+            // Rows are added in this fixed sequence and each one is slotted by its saved order;
+            // rows with the same order keep this sequence.
             SetListItem(_strTxtlstPriorityLevel, _blnNotificationPriorityLevel, _uiNotificationPriorityLevel);
             SetListItem(_strTxtlstFileName, _blnNotificationFileName, _uiNotificationFileName);
             SetListItem(_strTxtlstAuthorID, _blnNotificationAuthorID, _uiNotificationAuthorID);
@@ -412,25 +411,20 @@ namespace OptionDialog
         }
 
         /// <summary>
-        /// Places one row at its saved 1-based position. If the list holds fewer than order items,
-        /// the row is appended, so a gap or an out-of-range position lands at the end. Otherwise it
-        /// is inserted at order - 1. Example: with 3 rows present, order 2 inserts at index 1 and
-        /// pushes the old second row down, while order 9 appends as the fourth row. An order of 0
-        /// with a non-empty list gives index -1, which Insert rejects.
+        /// Places one row after the rows already added whose saved order is not higher (the order
+        /// is kept in the row's Tag), so the rows come out sorted by their saved 1-based order.
+        /// Example: rows with orders 3 and 1 present, order 2 goes between them.
         /// </summary>
         private void SetListItem(string text, bool check, uint order)
         {
             ListViewItem lvi;
-            // The comparison is between int and uint, so both sides are widened to long and a
-            // count of 0 with order 0 appends rather than inserting.
-            if (lvwItems.Items.Count < order)
+            int index = 0;
+            while (index < lvwItems.Items.Count && (uint)lvwItems.Items[index].Tag <= order)
             {
-                lvi = lvwItems.Items.Add(text);
+                index++;
             }
-            else
-            {
-                lvi = lvwItems.Items.Insert((int)order - 1, text);
-            }
+            lvi = lvwItems.Items.Insert(index, text);
+            lvi.Tag = order;
             lvi.Checked = check;
         }
 

@@ -102,10 +102,9 @@ namespace OptionDialog
                             temp.Password = obj.Password;
                             // update property grid
                             PropertyInfo information = context.GetType().GetProperty("OwnerGrid");
-                            // OwnerGrid is read by reflection from the grid's context object. If
-                            // the host stops exposing that property, information is null and this
-                            // line throws.
-                            PropertyGrid grid = (PropertyGrid)information.GetValue(context, null);
+                            // OwnerGrid is read by reflection from the grid's context object
+                            // (Mono's context has none: UIEditorClass.GetOwnerGrid).
+                            PropertyGrid grid = UIEditorClass.GetOwnerGrid(information, context);
                             object parent = grid.SelectedObject;
                             PropertyInfo prp = parent.GetType().GetProperty("Password");
                             prp.SetValue(parent, temp.Password, null);

@@ -80,7 +80,7 @@ namespace OptionDialog
         /// <summary>
         /// DV제품에 면한 국가별 데이타를 저장하며또한 읽어서 반환합니다.
         /// </summary>
-        public api OlyKeepDataDv
+        public api VelvodorKeepDataDv
         {
             // This must be set before SetEachProfileSettings, because GetStrings reads every label
             // text from it.

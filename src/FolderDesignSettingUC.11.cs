@@ -576,7 +576,7 @@ namespace OptionDialog
                 {
                     // カスタムフォルダが持つ親番号が1000以上なら、それはカスタムフォルダなので、そのフォルダタイプを入れる
                     // 親が子フォルダか親フォルダかで判定
-                    if (_hstProperties[objData.uiParentFolder].GetType() == typeof(FdrPrpTmCustomFolderClass))
+                    if (_hstProperties[objData.uiParentFolder] is FdrPrpTmCustomFolderClass)
                     {
                         FdrPrpTmCustomFolderClass objDatas = (FdrPrpTmCustomFolderClass)_hstProperties[objData.uiParentFolder];
                         clsFolder.uiParent = objDatas.uiFolderType;
@@ -1025,6 +1025,41 @@ namespace OptionDialog
             return true;
         }
 
+
+        /// <summary>
+        /// The folders below a new custom folder name it by its temporary key; once it is stored
+        /// under its new folder type they name it by that type (DM sub folders, or the TM ones).
+        /// </summary>
+        private void ChangeParentType(uint uiNewType, uint uiOldKey, bool blnDm)
+        {
+            foreach (object objFolder in _hstProperties.Values)
+            {
+                if (blnDm && objFolder is FdrPrpDmCustomSubFolderClass)
+                {
+                    FdrPrpDmCustomSubFolderClass objSub = (FdrPrpDmCustomSubFolderClass)objFolder;
+                    if (objSub.uiParentFolder == uiOldKey)
+                    {
+                        objSub.uiParentFolder = uiNewType;
+                    }
+                }
+                else if (!blnDm && objFolder is FdrPrpTmCustomSubFolderClass)
+                {
+                    FdrPrpTmCustomSubFolderClass objSub = (FdrPrpTmCustomSubFolderClass)objFolder;
+                    if (objSub.uiParentFolder == uiOldKey)
+                    {
+                        objSub.uiParentFolder = uiNewType;
+                    }
+                }
+                else if (!blnDm && objFolder is FdrPrpTmInboxSubClass)
+                {
+                    FdrPrpTmInboxSubClass objSub = (FdrPrpTmInboxSubClass)objFolder;
+                    if (objSub.uiParentFolder == uiOldKey)
+                    {
+                        objSub.uiParentFolder = uiNewType;
+                    }
+                }
+            }
+        }
         #endregion
 
     }

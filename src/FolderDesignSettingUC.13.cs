@@ -578,8 +578,10 @@ namespace OptionDialog
 						// the sub-folder branches below.
 						objOtherTraySubClass.Path.Path = objOtherTraySubClass.Path.Path + "\\" + strName;
 					}
+					objOtherTraySubClass.uiFolderType = _uiCustomFolderType;
 					// プロパティ保存
 					_hstProperties.Add(objOtherTraySubClass.uiFolderType, objOtherTraySubClass);
+					_uiCustomFolderType++;
 					
 					// ハードディスクのアイコンにする
 					tnNode.ImageIndex = 16;

@@ -578,6 +578,29 @@ namespace OptionDialog
             ApplySetting();
         }
 
+        /// <summary>
+        /// Adds the key (Tag) of every folder below the node to the list.
+        /// </summary>
+        private void GetFolderTypeList(TreeNode tnNode, ref ArrayList arTags)
+        {
+            foreach (TreeNode tnChild in tnNode.Nodes)
+            {
+                arTags.Add(Convert.ToUInt32(tnChild.Tag));
+                GetFolderTypeList(tnChild, ref arTags);
+            }
+        }
+
+        /// <summary>
+        /// Creates the folder of this path when it does not exist yet.
+        /// </summary>
+        private void AddFolderCreate(string strFolderPath)
+        {
+            if (!string.IsNullOrEmpty(strFolderPath) && !Directory.Exists(strFolderPath))
+            {
+                Directory.CreateDirectory(strFolderPath);
+            }
+        }
+
         #endregion
         #region セルパネル
 
@@ -884,6 +907,32 @@ namespace OptionDialog
         }
 
         /// <summary>
+        /// The path of the selected folder was changed in the grid: its icon follows the kind of
+        /// path.
+        /// </summary>
+        private void _ucSettingDetail_PathOptionChanged(string strKey, object value)
+        {
+            object objFolder = _hstProperties[Convert.ToUInt32(trvSubCategory.SelectedNode.Tag)];
+            ChangeTreeIcon(objFolder.GetType().Name, trvSubCategory.SelectedNode, CheckPathIsUnc(GetFolderPath(objFolder)), objFolder);
+        }
+
+        /// <summary>
+        /// An auto send via e-mail or FTP was changed in the grid: the trays that are shown while
+        /// a profile exists are checked again.
+        /// </summary>
+        private void _ucSettingDetail_CheckEmailFTP(string strSubCategory)
+        {
+            foreach (TreeNode trnNode in trvSubCategory.Nodes)
+            {
+                if (ChangeEnabledbyAutoSendProfile(Convert.ToUInt32(trnNode.Tag)))
+                {
+                    trnNode.Checked = true;
+                }
+                CheckEnableNodes(trnNode);
+            }
+        }
+
+        /// <summary>
         /// 戻るボタン押下
         /// </summary>
         private void _ucSettingDetail_ReturnBtnClecked()
@@ -996,9 +1045,7 @@ namespace OptionDialog
                     if (Convert.ToUInt32(tn.Tag) >= cCUSTOMFOLDER)
                     {
                         object objDmTmFolder = _hstProperties[Convert.ToUInt32(tn.Tag)];
-                        // An exact type test, so a subclass of FdrPrpTmCustomFolderClass would be
-                        // skipped; the Dm branch uses is.
-                        if (objDmTmFolder.GetType() == typeof(FdrPrpTmCustomFolderClass))
+                        if (objDmTmFolder is FdrPrpTmCustomFolderClass)
                         {
                             FdrPrpTmCustomFolderClass objDmCustomFolder = (FdrPrpTmCustomFolderClass)objDmTmFolder;
                             if (objDmCustomFolder.Backup.Enabled == YesNoType.Yes)

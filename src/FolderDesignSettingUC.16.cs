@@ -247,6 +247,31 @@ namespace OptionDialog
         }
 
         /// <summary>
+        /// Reads the folder's attribute file: 0 when there is none (the caller keeps or inherits
+        /// the values), 1 neither encrypted nor owned, 2 encrypted, 3 owned, 4 both.
+        /// </summary>
+        private uint CheckFolderAttr(string strFolderPath)
+        {
+            string strFileName = strFolderPath + "\\" + cstrFolderAttriFile;
+            XmlDocument doc;
+            if (!File.Exists(strFileName) || !new OptionXml(strFileName).FileLoad(out doc))
+            {
+                return 0;
+            }
+            bool blnEncryption = doc.SelectSingleNode(cstrEncryptionXPath) != null;
+            bool blnOwnership = doc.SelectSingleNode(cstrOwnershipXPath) != null;
+            if (blnEncryption && blnOwnership)
+            {
+                return 4;
+            }
+            if (blnOwnership)
+            {
+                return 3;
+            }
+            return blnEncryption ? 2u : 1u;
+        }
+
+        /// <summary>
         /// SubFolder のファイルを暗号化か
         /// 選択フォルダに暗号化か確認
         /// </summary>
@@ -568,7 +593,8 @@ namespace OptionDialog
             switch (SelObjectType.Name)
             {
                 //DM
-                case ("FdrPrpDmCustomFolderClass"):
+                case ("FdrPrpUserDmCustomFolderClass"):
+                case ("FdrPrpGroupDmCustomFolderClass"):
 
                     FdrPrpDmCustomFolderClass DmCustomFolderClass = (FdrPrpDmCustomFolderClass)_hstProperties[Convert.ToUInt32(this.trvSubCategory.SelectedNode.Tag)];
                     originalPath = DmCustomFolderClass.Path.Path;
@@ -586,7 +612,8 @@ namespace OptionDialog
                     ChengeDMCustomSubFolderPath(this.trvSubCategory.SelectedNode, DmCustomSubFolderClass.Path.Path);
                     break;
                 //TM
-                case ("FdrPrpTmCustomFolderClass"):
+                case ("FdrPrpUserTmCustomFolderClass"):
+                case ("FdrPrpGroupTmCustomFolderClass"):
                     FdrPrpTmCustomFolderClass TmCustomFolderClass = (FdrPrpTmCustomFolderClass)_hstProperties[Convert.ToUInt32(this.trvSubCategory.SelectedNode.Tag)];
                     originalPath = TmCustomFolderClass.Path.Path;
                     TmCustomFolderClass.Path.Path = ChengeFolderPath(TmCustomFolderClass.Path.Path);
@@ -934,6 +961,37 @@ namespace OptionDialog
             object SelObj = ((PropertyGrid)s).SelectedObject;
             Type tpe = SelObj.GetType();
             ChangeTreeIcon(tpe.Name, trvSubCategory.SelectedNode, blnUncFlag, SelObj);
+        }
+
+        /// <summary>
+        /// Local and network icon pairs of the tree (image, selected image), as set by SetTreeView.
+        /// </summary>
+        private static readonly int[,] _aryTreeIcons = {
+            { 2, 3, 33, 34 }, { 4, 5, 35, 36 }, { 6, 7, 37, 38 }, { 8, 9, 39, 40 }, { 10, 11, 41, 42 },
+            { 12, 13, 43, 44 }, { 14, 15, 45, 46 }, { 20, 20, 49, 49 }, { 21, 21, 50, 50 }, { 22, 22, 51, 51 },
+            { 23, 23, 52, 52 }, { 24, 24, 53, 53 }, { 31, 31, 54, 54 }, { 32, 32, 55, 55 }, { 30, 29, 47, 48 }, { 25, 26, 47, 48 } };
+
+        /// <summary>
+        /// Shows the network or the local icon of the node after its path changed. A custom folder
+        /// (strTypeName names its property class) gets back 30/29, a sub folder 25/26.
+        /// </summary>
+        private void ChangeTreeIcon(string strTypeName, TreeNode trnNode, bool blnUncFlag, object objFolder)
+        {
+            int iFrom = blnUncFlag ? 0 : 2;
+            int iTo = blnUncFlag ? 2 : 0;
+            for (int i = 0; i < _aryTreeIcons.GetLength(0); i++)
+            {
+                if (trnNode.ImageIndex == _aryTreeIcons[i, iFrom] && trnNode.SelectedImageIndex == _aryTreeIcons[i, iFrom + 1])
+                {
+                    if (!blnUncFlag && _aryTreeIcons[i, 2] == 47 && !strTypeName.EndsWith("CustomFolderClass"))
+                    {
+                        i++;
+                    }
+                    trnNode.ImageIndex = _aryTreeIcons[i, iTo];
+                    trnNode.SelectedImageIndex = _aryTreeIcons[i, iTo + 1];
+                    break;
+                }
+            }
         }
         #endregion
 

@@ -369,7 +369,7 @@ namespace OptionDialog
 
             OtherTray.Enabled.Enabled = (YesNoType)objFolder.uiEnabled;
             //--- 2016/05/06 差分更新---------------------//
-            OtherTray.Name.Name = (string)htbTreeViewStrings[(OptionManagement.FolderType)objFolder.uiType];
+            OtherTray.Name.Name = GetDisplayFolderName(objFolder);
             //--- 2016/05/06 差分更新---------------------//
             OtherTray.Path.Path = objFolder.strPath;
 

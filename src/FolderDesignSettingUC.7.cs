@@ -652,9 +652,9 @@ namespace OptionDialog
                 {
                     foreach (DictionaryEntry DEnt in _hstProperties)
                     {
-                        // The exact type test skips subclasses. Custom folders count on their
-                        // backup flag alone, without checking whether they are enabled.
-                        if (DEnt.Value.GetType().Equals(typeof(FdrPrpDmCustomFolderClass)))
+                        // Custom folders count on their backup flag alone, without checking
+                        // whether they are enabled.
+                        if (DEnt.Value is FdrPrpDmCustomFolderClass)
                         {
                             FdrPrpDmCustomFolderClass objCustomFolder = (FdrPrpDmCustomFolderClass)DEnt.Value;
                             if (objCustomFolder.Backup.Enabled == YesNoType.Yes)
@@ -692,7 +692,7 @@ namespace OptionDialog
                 {
                     foreach (DictionaryEntry DEnt in _hstProperties)
                     {
-                        if (DEnt.Value.GetType().Equals(typeof(FdrPrpTmCustomFolderClass)))
+                        if (DEnt.Value is FdrPrpTmCustomFolderClass)
                         {
                             FdrPrpTmCustomFolderClass objCustomFolder = (FdrPrpTmCustomFolderClass)DEnt.Value;
                             if (objCustomFolder.Backup.Enabled == YesNoType.Yes)
@@ -775,7 +775,7 @@ namespace OptionDialog
                     {
                         foreach (DictionaryEntry DEnt in _hstProperties)
                         {
-                            if (DEnt.Value.GetType().Equals(typeof(FdrPrpDmCustomFolderClass)))
+                            if (DEnt.Value is FdrPrpDmCustomFolderClass)
                             {
                                 FdrPrpDmCustomFolderClass objCustomFolder = (FdrPrpDmCustomFolderClass)DEnt.Value;
                                 if (objCustomFolder.Cleaning.Enabled == YesNoType.Yes && objCustomFolder.Cleaning.Option == FDComClass.strMoveToTrashBox)

@@ -246,6 +246,17 @@ namespace OptionDialog
 		/// </summary>
 		protected SettingDetailUC.GroupArrayList _listGroupApply = null;
 
+		/// <summary>
+		/// The controls of the page whose loading state follows the page's.
+		/// </summary>
+		private void InitGroupApplyControlList()
+		{
+			_listGroupApply = new SettingDetailUC.GroupArrayList();
+			_listGroupApply.Add(this.chkLockNew);
+			_listGroupApply.Add(this.chkLockAdd);
+			_listGroupApply.Add(this.chkLockRemove);
+		}
+
 
 		/// <summary>
 		/// ã§í ê›íË(groupÅEuserî{ê¥åèí«â¡ï™)ÇÃï€ë∂óp
@@ -1004,6 +1015,25 @@ namespace OptionDialog
 					case OptionBaseForm.LockCondition.None: // ÉçÉbÉNÇ≥ÇÍÇƒÇ¢Ç»Ç¢
 						this.chkLockRemove.Checked = false;
 						break;
+				}
+				// A lock a group holds against this profile keeps its button off and its lock box fixed.
+				if (objNewLockDiv == OptionBaseForm.LockCondition.Locked)
+				{
+					_blnbtnNewLocked = true;
+					SetButtonIcon(this.btnNew);
+					this.chkLockNew.Enabled = false;
+				}
+				if (objAddLockDiv == OptionBaseForm.LockCondition.Locked)
+				{
+					_blnbtnAddLocked = true;
+					SetButtonIcon(this.btnAdd);
+					this.chkLockAdd.Enabled = false;
+				}
+				if (objDeleteLockDiv == OptionBaseForm.LockCondition.Locked)
+				{
+					_blnbtnRemoveLocked = true;
+					SetButtonIcon(this.btnRemove);
+					this.chkLockRemove.Enabled = false;
 				}
 			}
 			finally

@@ -114,10 +114,20 @@ namespace OptionDialog
 			FDComClass.TxtMonth = _objVelvodorDataKeepDl.GetDataString(294);
 			FDComClass.TxtWeek = _objVelvodorDataKeepDl.GetDataString(295);
 			FDComClass.TxtDay = _objVelvodorDataKeepDl.GetDataString(296);
+			// 音声形式・属性・クリーニングオプション（PropertyCleaning.cs と同じ並び）
+			FDComClass.strAudioFormat = new string[] { _objVelvodorDataKeepDl.GetDataString(237), _objVelvodorDataKeepDl.GetDataString(213), _objVelvodorDataKeepDl.GetDataString(216), _objVelvodorDataKeepDl.GetDataString(238) };
+			FDComClass.strAudioAttributeWAV = new string[] { _objVelvodorDataKeepDl.GetDataString(235), _objVelvodorDataKeepDl.GetDataString(233), _objVelvodorDataKeepDl.GetDataString(231), _objVelvodorDataKeepDl.GetDataString(229), _objVelvodorDataKeepDl.GetDataString(234), _objVelvodorDataKeepDl.GetDataString(230), _objVelvodorDataKeepDl.GetDataString(226), _objVelvodorDataKeepDl.GetDataString(222) };
+			FDComClass.strAudioAttributeDSS = new string[] { _objVelvodorDataKeepDl.GetDataString(215) };
+			FDComClass.strAudioAttributeDSSPro = new string[] { _objVelvodorDataKeepDl.GetDataString(219), _objVelvodorDataKeepDl.GetDataString(218) };
+			FDComClass.strAudioAttributeWMA = new string[] { _objVelvodorDataKeepDl.GetDataString(241), _objVelvodorDataKeepDl.GetDataString(246), _objVelvodorDataKeepDl.GetDataString(244), _objVelvodorDataKeepDl.GetDataString(240), _objVelvodorDataKeepDl.GetDataString(245), _objVelvodorDataKeepDl.GetDataString(243), _objVelvodorDataKeepDl.GetDataString(242), _objVelvodorDataKeepDl.GetDataString(239) };
+			FDComClass.strCleaningOption = new string[] { _objVelvodorDataKeepDl.GetDataString(155), _objVelvodorDataKeepDl.GetDataString(153) };
 
 			
 			// 共通フォルダのデータ
 			OlyDataFd = _objVelvodorDataKeepFd;
+			// プロパティグリッドのカテゴリ文言
+			strAttribute = _objVelvodorDataKeepFd.GetDataString(63);
+			strActions = _objVelvodorDataKeepFd.GetDataString(64);
 
 			// ツリービューの表示文言
 			htbTreeViewStrings.Add(FolderType.User, _objVelvodorDataKeepFd.GetDataString(117));
@@ -442,7 +452,8 @@ namespace OptionDialog
 				// classes makes its case stop matching without any compile error.
 				switch (dataType.Name)
 				{
-				case "FdrPrpDmCustomFolderClass":
+				case "FdrPrpUserDmCustomFolderClass":
+				case "FdrPrpGroupDmCustomFolderClass":
 					// カスタムフォルダーDM(仮想トレイ)
 					FdrPrpDmCustomFolderClass clsDmCust = (FdrPrpDmCustomFolderClass)_hstProperties[tagKey];
 					path = clsDmCust.Path.Path;
@@ -455,7 +466,8 @@ namespace OptionDialog
 					FdrPrpDmCustomSubFolderClass clsDmSubCust = (FdrPrpDmCustomSubFolderClass)_hstProperties[tagKey];
 					path = clsDmSubCust.Path.Path;
 					break;
-				case "FdrPrpTmCustomFolderClass":
+				case "FdrPrpUserTmCustomFolderClass":
+				case "FdrPrpGroupTmCustomFolderClass":
 					// カスタムフォルダーTM(タイピストトレイ)
 					FdrPrpTmCustomFolderClass clsTmCust = (FdrPrpTmCustomFolderClass)_hstProperties[tagKey];
 					path = clsTmCust.Path.Path;

@@ -48,6 +48,11 @@ namespace OptionDialog
                     FolderDesignSettingUC ucFolderDesign = new FolderDesignSettingUC();
                     ucFolderDesign.OlyKeepDataFd = new GlossaryLibrary.api("Fd");
                     ucFolderDesign.OlyKeepDataDl = new GlossaryLibrary.api("Dl");
+                    // New folders are numbered on from the highest stored folder number, in the range
+                    // of the sub folders.
+                    CfgFdFolder objNext;
+                    _objCacheOptMgr.CreateCfgFdFolder(out objNext);
+                    ucFolderDesign.CustomFolderType = Math.Max(objNext.uiType, FolderDesignSettingUC.cCUSTOMSUBFOLDER);
                     ucPage = ucFolderDesign;
                     break;
                 case CategoryType.Device:

@@ -95,6 +95,105 @@ namespace OptionDialog
         }
 
         /// <summary>
+        /// Whether the page's device is of the 2400 or 2800 series, which has no author ID job
+        /// table and shows five folders.
+        /// </summary>
+        internal bool Is2400or2800()
+        {
+            return DeviceName.Contains("2400") || DeviceName.Contains("2800");
+        }
+
+        /// <summary>
+        /// An author ID is empty, or up to 16 single-byte letters and digits.
+        /// </summary>
+        internal bool CheckAuthorID(string strID)
+        {
+            return CheckDeviceID(strID);
+        }
+
+        /// <summary>
+        /// A worktype ID follows the author ID rule.
+        /// </summary>
+        internal bool CheckWorktypeID(string strID)
+        {
+            return CheckDeviceID(strID);
+        }
+
+        private static bool CheckDeviceID(string strID)
+        {
+            if (strID.Length > 16)
+            {
+                return false;
+            }
+            foreach (char c in strID)
+            {
+                if (c > 0x7F || !char.IsLetterOrDigit(c))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The path of the numbered folder of the folder design, as shown; "" when there is none.
+        /// </summary>
+        public string GetFolderPath(uint uiFolderType)
+        {
+            CfgFdFolder objFolder;
+            if (CacheOptMgr.GetCfgFdFolder(uiFolderType, out objFolder) != Return.Success)
+            {
+                return "";
+            }
+            return objFolder.strPath;
+        }
+
+        /// <summary>
+        /// The path of the numbered folder as a rule stores it. The folder design holds its
+        /// paths in full, so this is the path shown.
+        /// </summary>
+        public string GetFolderPath2(uint uiFolderType)
+        {
+            return GetFolderPath(uiFolderType);
+        }
+
+        /// <summary>
+        /// The number of the folder of the folder design whose path this is; uint.MaxValue when
+        /// the path is empty or no numbered folder.
+        /// </summary>
+        public uint GetFolderType(string strPath)
+        {
+            ArrayList aryFolderList = null;
+            CacheOptMgr.GetCfgFdFolderList(ref aryFolderList);
+            foreach (CfgFdFolder objFolder in aryFolderList)
+            {
+                if (!string.IsNullOrEmpty(strPath) && objFolder.strPath == strPath)
+                {
+                    return objFolder.uiType;
+                }
+            }
+            return uint.MaxValue;
+        }
+
+        /// <summary>
+        /// The shown form of a stored path that is no numbered folder. Such paths are stored in
+        /// full, so the text is shown as stored.
+        /// </summary>
+        public string GetUnknownFolderPathToFull(string strPath)
+        {
+            return strPath;
+        }
+
+        /// <summary>
+        /// The stored form of a shown path that is no numbered folder: the text as shown (see
+        /// GetUnknownFolderPathToFull).
+        /// </summary>
+        public string GetUnknownFolderFullPathToPath(string strFullPath)
+        {
+            return strFullPath;
+        }
+
+        /// <summary>
         /// Adds the edited controls of the page to the table under the key.
         /// </summary>
         protected int GroupApplyBase(string keyParentName, Hashtable tbl)

@@ -350,11 +350,10 @@ namespace OptionDialog
 				objCacheOptionManager = objSpec.CacheOptionManager;
 			}
 
-			// The owning PropertyGrid is only reachable through the context's runtime type. If
-			// that type has no public OwnerGrid property, GetProperty returns null and GetValue
-			// throws.
+			// The owning PropertyGrid is only reachable through the context's runtime type
+			// (GetOwnerGrid).
 			PropertyInfo pInfo = context.GetType().GetProperty("OwnerGrid");
-			PropertyGrid objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+			PropertyGrid objPropertyGrid = GetOwnerGrid(pInfo, context);
 			object objSelect = objPropertyGrid.SelectedObject;
 
 			#region フォルダ設計：期間設定
@@ -473,7 +472,7 @@ namespace OptionDialog
 					// The owner grid is fetched again here and in each branch below. The result
 					// matches the one at the top of the method.
 					pInfo = context.GetType().GetProperty("OwnerGrid");
-					objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+					objPropertyGrid = GetOwnerGrid(pInfo, context);
 					objSelect = objPropertyGrid.SelectedObject;
 					bool dictationEncryptionEnable = false;
 					// A Tm outbox gets a mode that depends on whether encryption is on. Every
@@ -498,7 +497,7 @@ namespace OptionDialog
 								FdrPrpSubPasswordLockClass objSpec = (FdrPrpSubPasswordLockClass)context.Instance;
 								objSpec.Password = objForm.Password;
 								pInfo = context.GetType().GetProperty("OwnerGrid");
-								objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+								objPropertyGrid = GetOwnerGrid(pInfo, context);
 								objSelect = objPropertyGrid.SelectedObject;
 								PropertyInfo pInfo1 = objSelect.GetType().GetProperty("Password");
 								pInfo1.SetValue(objSelect, objSpec, null);
@@ -515,7 +514,7 @@ namespace OptionDialog
 								if (dictationEncryptionEnable == true && String.IsNullOrEmpty(((FdrPrpTMOutboxClass)objSelect).Password.Password))
 								{
 									pInfo = context.GetType().GetProperty("OwnerGrid");
-									objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+									objPropertyGrid = GetOwnerGrid(pInfo, context);
 									objSelect = objPropertyGrid.SelectedObject;
 									((FdrPrpTMOutboxClass)objSelect).Encryption.Enabled = YesNoType.No;
 									// Encryption is written back through its property setter by
@@ -548,7 +547,7 @@ namespace OptionDialog
 								FdrPrpSubPasswordLockClass objSpec = (FdrPrpSubPasswordLockClass)context.Instance;
 								objSpec.Password = objForm.Password;
 								pInfo = context.GetType().GetProperty("OwnerGrid");
-								objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+								objPropertyGrid = GetOwnerGrid(pInfo, context);
 								objSelect = objPropertyGrid.SelectedObject;
 								PropertyInfo pInfo1 = objSelect.GetType().GetProperty("Password");
 								pInfo1.SetValue(objSelect, objSpec, null);
@@ -573,7 +572,7 @@ namespace OptionDialog
 							FdrPrpSubPasswordLockClass objSpec = (FdrPrpSubPasswordLockClass)context.Instance;
 							objSpec.Password = objForm.Password;
 							pInfo = context.GetType().GetProperty("OwnerGrid");
-							objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+							objPropertyGrid = GetOwnerGrid(pInfo, context);
 							objSelect = objPropertyGrid.SelectedObject;
 							PropertyInfo pInfo1 = objSelect.GetType().GetProperty("Password");
 							pInfo1.SetValue(objSelect, objSpec, null);
@@ -619,7 +618,7 @@ namespace OptionDialog
 						FdrPrpSubDocTypeLockClass objSpec = (FdrPrpSubDocTypeLockClass)context.Instance;
 						objSpec.SupportDocumentType = sb.ToString();
 						pInfo = context.GetType().GetProperty("OwnerGrid");
-						objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+						objPropertyGrid = GetOwnerGrid(pInfo, context);
 						objSelect = objPropertyGrid.SelectedObject;
 						PropertyInfo pInfo1 = objSelect.GetType().GetProperty("SupportDocumentType");
 						// As with Password, the sub object is reassigned through the folder
@@ -747,7 +746,7 @@ namespace OptionDialog
 						objSpec.VelvodorDataKeepDl = objEmailValue.VelvodorDataKeepDl;
 						objSpec.Profile = strProfile;
 						pInfo = context.GetType().GetProperty("OwnerGrid");
-						objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+						objPropertyGrid = GetOwnerGrid(pInfo, context);
 						objSelect = objPropertyGrid.SelectedObject;
 						// This assumes the grid sits four parent levels below a
 						// FolderDesignSettingUC. The fresh object needs the change-category
@@ -827,7 +826,7 @@ namespace OptionDialog
 						objSpec.CacheOptionManager = objFTPValue.CacheOptionManager;
 						objSpec.VelvodorDataKeepDl = objFTPValue.VelvodorDataKeepDl;
 						pInfo = context.GetType().GetProperty("OwnerGrid");
-						objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+						objPropertyGrid = GetOwnerGrid(pInfo, context);
 						objSelect = objPropertyGrid.SelectedObject;
 						FolderDesignSettingUC objFolderUIdata = (FolderDesignSettingUC)(objPropertyGrid.Parent.Parent.Parent.Parent);
 						objSpec.ChangeCategoryRequested += new CheckEventHandler(objFolderUIdata.AutoSendViaFTP_ChangeCategoryRequested);
@@ -927,6 +926,8 @@ namespace OptionDialog
 		/// </summary>
 		public override bool GetPaintValueSupported(ITypeDescriptorContext context)
 		{
+			if (context == null)
+				return false;
 			if (context.PropertyDescriptor.Name == "Target")
 			{
 				if (context.Instance is FdrPrpSubCleaningClass)
@@ -946,7 +947,7 @@ namespace OptionDialog
 					break;
 			}
 			PropertyInfo pInfo = context.GetType().GetProperty("OwnerGrid");
-			PropertyGrid objPropertyGrid = (PropertyGrid)pInfo.GetValue(context, null);
+			PropertyGrid objPropertyGrid = GetOwnerGrid(pInfo, context);
 			object objSelect = objPropertyGrid.SelectedObject;
 
 			// The lock is judged from the object selected in the grid, not from context.Instance.
@@ -962,7 +963,7 @@ namespace OptionDialog
 		public override void PaintValue(PaintValueEventArgs e)
 		{
 			PropertyInfo pInfo = e.Context.GetType().GetProperty("OwnerGrid");
-			PropertyGrid objPropertyGrid = (PropertyGrid)pInfo.GetValue(e.Context, null);
+			PropertyGrid objPropertyGrid = GetOwnerGrid(pInfo, e.Context);
 			object objSelect = objPropertyGrid.SelectedObject;
 
 			// The same four-level parent layout as in EditValue is assumed here.
@@ -973,6 +974,16 @@ namespace OptionDialog
 			lockBitmap.MakeTransparent(Color.Teal);
 			e.Graphics.DrawImage(lockBitmap, e.Bounds);
 			lockBitmap.Dispose();
+		}
+		/// <summary>
+		/// The grid that owns a context: .NET's context has the property OwnerGrid (pInfo), Mono's
+		/// has none (pInfo null) and keeps the grid in its private field property_grid.
+		/// </summary>
+		internal static PropertyGrid GetOwnerGrid(PropertyInfo pInfo, object context)
+		{
+			if (pInfo != null)
+				return (PropertyGrid)pInfo.GetValue(context, null);
+			return (PropertyGrid)context.GetType().GetField("property_grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(context);
 		}
 		#region どのオブジェクトのロック？
 		/// <summary>

@@ -203,8 +203,9 @@ namespace OptionDialog
 				else
 					objWFRule.strFolder = GetUnknownFolderFullPathToPath( lvwRouting.Items[i].SubItems[1].Text );
 
-				// Forward slashes are stored as backslashes so saved paths use one separator.
-				objWFRule.strFolder	= objWFRule.strFolder.Replace('/', '\\');
+				// Forward slashes are stored as the system's separator (a backslash on Windows) so
+				// saved paths use one separator and still match the folder paths.
+				objWFRule.strFolder	= objWFRule.strFolder.Replace('/', System.IO.Path.DirectorySeparatorChar);
 				resultList.Add( objWFRule );
 			}
 			// The rule list is rebuilt from the rows in display order, replacing the stored list
@@ -488,7 +489,9 @@ namespace OptionDialog
 			{
 				lvwRouting.Items.Add(dlgRule.AuthorID);
 				lvwRouting.Items[lvwRouting.Items.Count-1].Tag	= dlgRule.DestinationFolder;
-				string strFolderPath = GetFolderPath(dlgRule.DestinationFolder);
+				// A destination outside the numbered folders uses the path text returned by the
+				// dialog, as in Modify.
+				string strFolderPath = dlgRule.DestinationFolder == uint.MaxValue ? dlgRule.strDestinationFolder : GetFolderPath(dlgRule.DestinationFolder);
 				lvwRouting.Items[lvwRouting.Items.Count-1].SubItems.Add(strFolderPath);
 				lvwRouting.Items[lvwRouting.Items.Count-1].Selected	= true;
 				this.ApplySetting();

@@ -39,7 +39,8 @@ namespace OptionManagement
 			typeof(CfgWfRule), typeof(CfgWfRouting), typeof(CfgWfAutoCollection), typeof(CfgWfAuthorRule), typeof(CfgWfAuthorRuleDetail),
 			typeof(CfgWfDirectRecording), typeof(CfgWfDownload), typeof(CfgWfGeneral), typeof(CfgWfFTPInfo), typeof(CfgWfMailAddressInfo),
 			typeof(CfgDvDevice), typeof(CfgDvElement), typeof(CfgDvElmtBasic), typeof(CfgDvFolderBasic), typeof(CfgDvElmtGeneral),
-			typeof(CfgDvElmtRecording), typeof(CfgDvElmtDisplay), typeof(CfgDvElmtTmpJobData), typeof(CfgDvId) };
+			typeof(CfgDvElmtRecording), typeof(CfgDvElmtDisplay), typeof(CfgDvElmtTmpJobData), typeof(CfgDvId),
+			typeof(CfgDvElmtFolder), typeof(CfgDvFolder) };
 
 		private OptionData _objData = new OptionData();
 		private string _strFileName;

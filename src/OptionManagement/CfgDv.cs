@@ -15,11 +15,10 @@ namespace OptionManagement
 			General = 2,
 			Recording = 3,
 			Display = 4,
-			TmpJobData = 5,
-			AutherIdJob = 6,
+			AutherIdJob = 5,
+			Folder = 6,
 			Author = 7,
-			Worktype = 8,
-			Folder = 9
+			Worktype = 8
 		}
 
 		public string strDeviceName = "";
@@ -74,6 +73,23 @@ namespace OptionManagement
 		public ArrayList arrAuthorIdList = new ArrayList(), arrWorkTypeIdList = new ArrayList();
 		public uint uiPriorityLevel;
 		public uint uiAuthorIdListTransferValue, uiWorkTypeIdListTransferValue, uiPriorityLevelTransferValue;
+	}
+
+	/// <summary>
+	/// The device folders of the folder page, with the flags that mark their values for transfer.
+	/// </summary>
+	[Serializable]
+	public class CfgDvElmtFolder : CfgDvElement
+	{
+		public ArrayList arrFolderList = new ArrayList();
+	}
+
+	[Serializable]
+	public class CfgDvFolder
+	{
+		public uint uiEnabled, uiAutoLock, uiEncryption, uiDictationLock;
+		public string strFolderName = "", strWorkType = "", strPassword = "";
+		public uint uiFolderTransferLock, uiEnabledTransferValue, uiFolderNameTransferValue, uiWorkTypeTransferValue, uiAutoLockTransferValue, uiEncryptionTransferValue, uiPasswordTransferValue;
 	}
 
 	[Serializable]

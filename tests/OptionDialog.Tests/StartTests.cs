@@ -5,6 +5,9 @@ using OptionDialog;
 using OptionManagement;
 using Xunit;
 
+// The tests drive Windows Forms controls, which must not run side by side under Mono.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OptionDialog.Tests
 {
     public class StartTests

@@ -1,0 +1,118 @@
+namespace OptionDialog
+{
+    /// <summary>
+    /// User view of the author download tray: the same rows as the group view with the plain
+    /// category attribute and no ApplyMembers.
+    /// </summary>
+    [global::System.ComponentModel.TypeConverter(typeof(ExpandableObjectConverterClass))]
+    internal class FdrPrpUserDmDownloadTrayClass : FdrPrpDmDownloadTrayClass
+    {
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Attribute")]
+        [global::System.ComponentModel.Description("DownloadTrayEnabled")]
+        public new FdrPrpSubYesNoLockClass Enabled
+        {
+            get { return base.Enabled; }
+            set { base.Enabled = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Attribute")]
+        [global::System.ComponentModel.Description("DownloadTrayName")]
+        public new FdrPrpSubROStrLockClass Name
+        {
+            get { return base.Name; }
+            set { base.Name = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Attribute")]
+        [global::System.ComponentModel.Description("DownloadTrayPath")]
+        public new FdrPrpSubPathLockClass Path
+        {
+            get { return base.Path; }
+            set { base.Path = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Attribute")]
+        [global::System.ComponentModel.Description("DMFolderOwnership")]
+        public new FdrPrpSubYesNoLockClass Ownership
+        {
+            get { return base.Ownership; }
+            set { base.Ownership = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayAutoDownload")]
+        public new FdrPrpSubYesNoLockClass AutoDownload
+        {
+            get { return base.AutoDownload; }
+            set { base.AutoDownload = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayFormatConv")]
+        public new FdrPrpSubFormatConversionClass FormatConversion
+        {
+            get { return base.FormatConversion; }
+            set { base.FormatConversion = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayEmail")]
+        public new FdrPrpSubDmAutoSubmitEmailClass AutoSendViaEmail
+        {
+            get { return base.AutoSendViaEmail; }
+            set { base.AutoSendViaEmail = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayEmailAlt")]
+        public new FdrPrpSubDmAutoSubmitEmailClass AutoSendViaEmailAlt
+        {
+            get { return base.AutoSendViaEmailAlt; }
+            set { base.AutoSendViaEmailAlt = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayFTP")]
+        public new FdrPrpSubDmAutoSubmitFTPClass AutoSendViaFTP
+        {
+            get { return base.AutoSendViaFTP; }
+            set { base.AutoSendViaFTP = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayFTPAlt")]
+        public new FdrPrpSubDmAutoSubmitFTPClass AutoSendViaFTPAlt
+        {
+            get { return base.AutoSendViaFTPAlt; }
+            set { base.AutoSendViaFTPAlt = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayBuckup")]
+        public new FdrPrpSubYesNoLockClass Backup
+        {
+            get { return base.Backup; }
+            set { base.Backup = value; }
+        }
+
+        [global::System.ComponentModel.Editor(typeof(UIEditorClass), typeof(global::System.Drawing.Design.UITypeEditor))]
+        [CategoryAttributeClass("Actions")]
+        [global::System.ComponentModel.Description("DownloadTrayClean")]
+        public new FdrPrpSubCleaningClass Cleaning
+        {
+            get { return base.Cleaning; }
+            set { base.Cleaning = value; }
+        }
+    }
+}
