@@ -222,9 +222,10 @@ namespace OptionDialog
         }
 
         /// <summary>
-        /// The key of the folder whose path is this path; uint.MaxValue when no folder has it.
+        /// The key of the folder whose path is this path; uint.MaxValue when no folder has it. Unlike
+        /// the base one it reads the folders as the page holds them (edited, not yet stored).
         /// </summary>
-        public uint GetFolderType(string strPath)
+        public new uint GetFolderType(string strPath)
         {
             if (!string.IsNullOrEmpty(strPath))
             {

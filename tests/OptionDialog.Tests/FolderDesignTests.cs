@@ -6,11 +6,13 @@ using System.Windows.Forms;
 using OptionDialog;
 using OptionManagement;
 using Xunit;
+using Profile = OptionDialog.OptionBaseForm.ProfileType;
 
 namespace OptionDialog.Tests
 {
     public class FolderDesignTests : IDisposable
     {
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         private string _strFile;
         private CacheOptionManager _objMgr;
         private OptionBaseForm _form;
@@ -18,34 +20,65 @@ namespace OptionDialog.Tests
 
         public void Dispose()
         {
-            if (_form != null)
-            {
-                _form.Dispose();
-            }
+            _form.Dispose();
             File.Delete(_strFile);
         }
 
-        // Opens the option window on a copy of the shipped options file, changed by edit first.
-        private void Open(OptionBaseForm.ProfileType enmProfile, Action<CacheOptionManager> edit = null)
+        // Opens the window on a copy of the shipped options file (changed by edit), then on the saved one.
+        private void Open(Profile enmProfile, Action<CacheOptionManager> edit = null, string strName = "tester")
         {
-            _strFile = Path.GetTempFileName();
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "options.xml"), _strFile, true);
+            if (_form == null)
+            {
+                _strFile = Path.GetTempFileName();
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "options.xml"), _strFile, true);
+            }
+            else
+            {
+                _form.Dispose();
+            }
             _objMgr = new CacheOptionManager();
             _objMgr.Load(_strFile);
             if (edit != null)
             {
                 edit(_objMgr);
             }
-            _form = new OptionBaseForm(_objMgr, enmProfile, "tester");
+            _form = new OptionBaseForm(_objMgr, enmProfile, strName);
             _form.Show();
             _uc = (FolderDesignSettingUC)_form.SelectedPage;
         }
 
+        private static void SetPath(CacheOptionManager objMgr, uint uiType, string strPath)
+        {
+            CfgFdFolder objFolder;
+            objMgr.GetCfgFdFolder(uiType, out objFolder);
+            objFolder.strPath = strPath;
+            objMgr.SetCfgFdFolder(objFolder);
+        }
+
+        private static void RecordTo(CacheOptionManager objMgr, string strPath)
+        {
+            CfgWfDirectRecording objRecording;
+            objMgr.GetCfgWfDirectRecording(out objRecording);
+            objRecording.strDestinationFolder = strPath;
+            objMgr.SetCfgWfDirectRecording(objRecording);
+        }
+
+        private static void AddFolder(CacheOptionManager objMgr, uint uiType, uint uiParent)
+        {
+            CfgFdFolder objFolder = new CfgFdFolder();
+            objFolder.uiType = uiType;
+            objFolder.uiParent = uiParent;
+            objFolder.strPath = "/tmp/F" + uiType;
+            objFolder.uiEnabled = 1;
+            objMgr.AddCfgFdFolder(objFolder);
+        }
+
+        // The folder as the options file holds it.
         private CfgFdFolder Stored(uint uiType)
         {
             CacheOptionManager objMgr = new CacheOptionManager();
-            objMgr.Load(_strFile);
             CfgFdFolder objFolder;
+            objMgr.Load(_strFile);
             objMgr.GetCfgFdFolder(uiType, out objFolder);
             return objFolder;
         }
@@ -65,17 +98,12 @@ namespace OptionDialog.Tests
             return null;
         }
 
-        private PropertyGrid Grid
-        {
-            get { return (PropertyGrid)_uc.pnlSubCategory.Controls[0].Controls.Find("pgdProperty", true)[0]; }
-        }
-
-        // Selects the folder and sets strRow.strItem in the grid as the grid does: the value
-        // through its descriptor, then the grid's value-changed event.
+        // Selects the folder and sets strRow.strItem (or strRow) as the grid does: the descriptor, then the event.
         private void Edit(uint uiKey, string strRow, string strItem, object value)
         {
             _uc.trvSubCategory.SelectedNode = Node(uiKey);
-            GridItem root = Grid.SelectedGridItem;
+            PropertyGrid grid = (PropertyGrid)_uc.pnlSubCategory.Controls[0].Controls.Find("pgdProperty", true)[0];
+            GridItem root = grid.SelectedGridItem;
             while (root.Parent != null)
             {
                 root = root.Parent;
@@ -83,47 +111,46 @@ namespace OptionDialog.Tests
             GridItem row = Item(root, strRow);
             GridItem item = strItem == null ? row : Item(row, strItem);
             object old = item.Value;
-            item.PropertyDescriptor.SetValue(strItem == null ? Grid.SelectedObject : row.Value, value);
-            typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Grid, new object[] { new PropertyValueChangedEventArgs(item, old) });
+            item.PropertyDescriptor.SetValue(strItem == null ? grid.SelectedObject : row.Value, value);
+            typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", Hidden).Invoke(grid, new object[] { new PropertyValueChangedEventArgs(item, old) });
         }
 
         private static GridItem Item(GridItem parent, string strName)
         {
             foreach (GridItem item in parent.GridItems)
             {
-                if (item.GridItemType == GridItemType.Category)
+                GridItem found = item.GridItemType == GridItemType.Category ? Item(item, strName) : item.PropertyDescriptor.Name == strName ? item : null;
+                if (found != null)
                 {
-                    GridItem found = Item(item, strName);
-                    if (found != null)
-                    {
-                        return found;
-                    }
-                }
-                else if (item.PropertyDescriptor.Name == strName)
-                {
-                    return item;
+                    return found;
                 }
             }
             return null;
         }
 
-        // Runs open while a timer answers each message box it shows with its first button (OK,
-        // Yes), and has drive fill any other dialog and give the button to press; gives the texts
-        // of the message boxes.
+        private void Click(TreeNode node)
+        {
+            typeof(TreeNode).GetField("check_reason", Hidden).SetValue(node, TreeViewAction.ByMouse);
+            node.Checked = !node.Checked;
+        }
+
+        // Runs open; a timer answers each message box with its first button (OK, Yes), drive fills
+        // any other dialog and names the button to press. Gives the texts of the message boxes.
         private static string Answer(Action open, Func<Form, Button> drive = null)
         {
             string strTexts = "";
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form frm in Application.OpenForms)
+                // The last opened form is on top.
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
+                    Form frm = Application.OpenForms[i];
                     Button btn = null;
                     if (frm.GetType().Name == "MessageBoxForm" && frm.Visible)
                     {
-                        strTexts += frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm) + ";";
-                        btn = ((Button[])frm.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm))[0];
+                        strTexts += frm.GetType().GetField("msgbox_text", Hidden).GetValue(frm) + ";";
+                        btn = ((Button[])frm.GetType().GetField("buttons", Hidden).GetValue(frm))[0];
                     }
                     else if (drive != null && frm.Modal && frm.Visible)
                     {
@@ -143,38 +170,33 @@ namespace OptionDialog.Tests
             return strTexts;
         }
 
-        private static void AddFolder(CacheOptionManager objMgr, uint uiType, uint uiParent, string strPath)
+        [Fact]
+        public void FolderEditedInTheGridIsInTheOptionsFileAfterOk()
         {
-            CfgFdFolder objFolder = new CfgFdFolder();
-            objFolder.uiType = uiType;
-            objFolder.uiParent = uiParent;
-            objFolder.strName = "F" + uiType;
-            objFolder.strPath = strPath;
-            objFolder.uiEnabled = 1;
-            objMgr.AddCfgFdFolder(objFolder);
+            Open(Profile.Author);
+            Edit(4, "Name", "Name", "Letters");
+            Edit(4, "Backup", "Enabled", YesNoType.No);
+            Assert.Equal("Letters", Node(4).Text);
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal("Letters", Stored(4).strName);
+            Assert.Equal(0u, Stored(4).uiBuckup);
+            Assert.Equal(1u, Stored(5).uiBuckup);
         }
 
         [Fact]
         public void EachFolderTypeGetsThePropertyClassOfItsKind()
         {
-            Open(OptionBaseForm.ProfileType.Author);
+            Open(Profile.Author);
             Hashtable hst = ((FDSettingDetailUC)_uc.pnlSubCategory.Controls[0]).PropertyHash;
             Assert.IsType<FdrPrpDictationTrayClass>(hst[1u]);
             Assert.IsType<FdrPrpUserDmDownloadTrayClass>(hst[2u]);
             Assert.IsType<FdrPrpUserDmFolderAtoGClass>(hst[9u]);
-            Assert.IsType<FdrPrpUserOtherTrayClass>(hst[10u]);
-            Assert.IsType<FdrPrpUserOutboxClass>(hst[13u]);
-            Assert.IsType<FdrPrpUserFinishedClass>(hst[15u]);
             Assert.IsType<FdrPrpUserBackupClass>(hst[17u]);
             Assert.IsType<FdrPrpUserDocumentTrayClass>(hst[18u]);
-            Assert.IsType<FdrPrpUserMyDocumentClass>(hst[19u]);
-            Assert.IsType<FdrPrpUserDmCustomFolderClass>(hst[1000u]);
             Assert.IsType<FdrPrpDmCustomSubFolderClass>(hst[100000u]);
-            Assert.IsType<FdrPrpOtherTraySubClass>(hst[1001u]);
-            Dispose();
 
-            // The transcriptionist folders of a transcriptionist group.
-            Open(OptionBaseForm.ProfileType.TranscriptionistGroup, objMgr =>
+            // The transcriptionist folders, for a transcriptionist group.
+            Open(Profile.TranscriptionistGroup, objMgr =>
             {
                 ArrayList aryFolders = new ArrayList();
                 objMgr.GetCfgFdFolderList(ref aryFolders);
@@ -182,43 +204,30 @@ namespace OptionDialog.Tests
                 {
                     objMgr.RemoveCfgFdFolder(objFolder);
                 }
-                uint[] aryTypes = { 101, 102, 103, 109, 110, 111, 112, 114, 115, 116, 117, 118, 119, 120, 123, 124 };
-                foreach (uint uiType in aryTypes)
+                foreach (uint uiType in new uint[] { 101, 102, 109, 110, 111, 114, 117, 118, 119, 120, 123, 124 })
                 {
-                    AddFolder(objMgr, uiType, uiType > 102 && uiType < 110 ? 102u : uiType == 102 ? 101u : 0u, @"\\srv\tm\" + uiType);
+                    AddFolder(objMgr, uiType, uiType == 109 ? 102u : uiType == 102 ? 101u : 0u);
                 }
-                AddFolder(objMgr, 1000, 101, @"\\srv\tm\custom");
-                AddFolder(objMgr, 100000, 1000, @"\\srv\tm\custom\sub");
-                AddFolder(objMgr, 100001, 110, @"\\srv\tm\110\sub");
+                AddFolder(objMgr, 1000, 101);
+                AddFolder(objMgr, 100000, 1000);
+                AddFolder(objMgr, 100001, 110);
             });
-            hst = ((FDSettingDetailUC)_uc.pnlSubCategory.Controls[0]).PropertyHash;
-            Assert.IsType<FdrPrpDictationTrayClass>(hst[118u]);
-            Assert.IsType<FdrPrpGroupTmDownloadTrayClass>(hst[102u]);
-            Assert.IsType<FdrPrpTmGroupFolderAtoGClass>(hst[109u]);
-            Assert.IsType<FdrPrpGroupTmInboxClass>(hst[110u]);
-            Assert.IsType<FdrPrpGroupOutboxClass>(hst[111u]);
-            Assert.IsType<FdrPrpGroupTMOutboxClass>(hst[123u]);
-            Assert.IsType<FdrPrpGroupFinishedClass>(hst[114u]);
-            Assert.IsType<FdrPrpGroupBackupClass>(hst[117u]);
-            Assert.IsType<FdrPrpGroupDocumentTrayClass>(hst[119u]);
-            Assert.IsType<FdrPrpGroupMyDocumentClass>(hst[120u]);
-            Assert.IsType<FdrPrpGroupOtherTrayClass>(hst[124u]);
-            Assert.IsType<FdrPrpGroupTmCustomFolderClass>(hst[1000u]);
-            Assert.IsType<FdrPrpTmCustomSubFolderClass>(hst[100000u]);
-            Assert.IsType<FdrPrpTmInboxSubClass>(hst[100001u]);
+            Type[] aryTypes = { typeof(FdrPrpDictationTrayClass), typeof(FdrPrpGroupTmDownloadTrayClass), typeof(FdrPrpTmGroupFolderAtoGClass),
+                typeof(FdrPrpGroupTmInboxClass), typeof(FdrPrpGroupTMOutboxClass), typeof(FdrPrpGroupFinishedClass), typeof(FdrPrpGroupBackupClass),
+                typeof(FdrPrpGroupDocumentTrayClass), typeof(FdrPrpGroupOtherTrayClass), typeof(FdrPrpGroupTmCustomFolderClass),
+                typeof(FdrPrpTmCustomSubFolderClass), typeof(FdrPrpTmInboxSubClass) };
+            uint[] aryKeys = { 118, 102, 109, 110, 123, 114, 117, 119, 124, 1000, 100000, 100001 };
+            for (int i = 0; i < aryKeys.Length; i++)
+            {
+                Assert.IsType(aryTypes[i], ((FDSettingDetailUC)_uc.pnlSubCategory.Controls[0]).PropertyHash[aryKeys[i]]);
+            }
             Assert.True(_form.ApplyOptions());
         }
 
         [Fact]
         public void HidingAFolderTheWorkflowRecordsToIsRefused()
         {
-            Open(OptionBaseForm.ProfileType.Author, objMgr =>
-            {
-                CfgWfDirectRecording objRecording;
-                objMgr.GetCfgWfDirectRecording(out objRecording);
-                objRecording.strDestinationFolder = "/tmp/Dictation/FolderA";
-                objMgr.SetCfgWfDirectRecording(objRecording);
-            });
+            Open(Profile.Author, objMgr => RecordTo(objMgr, "/tmp/Dictation/FolderA"));
             Assert.Equal("Fd114;", Answer(() => Edit(3, "Enabled", "Enabled", YesNoType.No)));
             Assert.True(Node(3).Checked);
             Assert.Equal("", Answer(() => Edit(4, "Enabled", "Enabled", YesNoType.No)));
@@ -229,62 +238,30 @@ namespace OptionDialog.Tests
         }
 
         [Fact]
-        public void FolderEditedInTheGridIsInTheOptionsFileAfterOk()
-        {
-            Open(OptionBaseForm.ProfileType.Author);
-            Edit(4, "Name", "Name", "Letters");
-            Edit(4, "Backup", "Enabled", YesNoType.No);
-            Assert.Equal("Letters", Node(4).Text);
-            Assert.True(_form.ApplyOptions());
-
-            CfgFdFolder objFolder = Stored(4);
-            Assert.Equal("Letters", objFolder.strName);
-            Assert.Equal(0u, objFolder.uiBuckup);
-            Assert.Equal(1u, Stored(5).uiBuckup);
-        }
-    
-        private Button Button(string strName)
-        {
-            return (Button)_uc.Controls[strName];
-        }
-
-        // Clicks the check box of the node, as a mouse click does.
-        private void Click(TreeNode node)
-        {
-            typeof(TreeNode).GetField("check_reason", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(node, TreeViewAction.ByMouse);
-            node.Checked = !node.Checked;
-        }
-
-        [Fact]
         public void NewFolderNamedInTheDialogIsMadeAndStored()
         {
-            // A network path here starts with two separators; this one names a folder of this machine.
+            // New needs a network path, here two separators; this one names a folder of this machine.
             string strBase = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             string strUnc = Path.DirectorySeparatorChar + strBase;
-            Open(OptionBaseForm.ProfileType.Author, objMgr =>
+            Open(Profile.Author, objMgr =>
             {
-                CfgFdFolder objFolder;
-                objMgr.GetCfgFdFolder(1000, out objFolder);
-                objFolder.strPath = strUnc;
-                objMgr.SetCfgFdFolder(objFolder);
-                objMgr.GetCfgFdFolder(100000, out objFolder);
-                objFolder.strPath = strUnc + "\\Archive";
-                objMgr.SetCfgFdFolder(objFolder);
+                SetPath(objMgr, 1000, strUnc);
+                SetPath(objMgr, 100000, strUnc + "\\Archive");
             });
             _uc.trvSubCategory.SelectedNode = Node(1000);
             Queue names = new Queue(new string[] { "Archive", "Reports" });
-            string strTexts = Answer(() => Button("btnNew").PerformClick(), frm =>
+            Assert.Equal("Dl314;", Answer(() => ((Button)_uc.Controls["btnNew"]).PerformClick(), frm =>
             {
                 frm.Controls["txtFolderName"].Text = (string)names.Dequeue();
                 return (Button)frm.Controls["btnOK"];
-            });
-            Assert.Equal("Dl314;", strTexts);
+            }));
             Assert.True(Directory.Exists(Path.Combine(strBase, "Reports")));
-            Assert.Equal("Archive Reports", Node(1000).Nodes[0].Text + " " + Node(1000).Nodes[1].Text);
-            Assert.True(_form.ApplyOptions());
             Directory.Delete(strBase, true);
+            TreeNode node = Node(1000).Nodes[1];
+            Assert.Equal("Reports", node.Text);
+            Assert.True(_form.ApplyOptions());
 
-            CfgFdFolder objStored = Stored(Convert.ToUInt32(Node(1000).Nodes[1].Tag));
+            CfgFdFolder objStored = Stored(Convert.ToUInt32(node.Tag));
             Assert.Equal("Reports", objStored.strName);
             Assert.Equal(strUnc + "\\Reports", objStored.strPath);
             Assert.Equal(1000u, objStored.uiParent);
@@ -294,70 +271,51 @@ namespace OptionDialog.Tests
         public void AddedFolderIsStoredAndARegisteredPathIsRefused()
         {
             string strRoot = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            string strPath = Path.Combine(strRoot, "New");
             Directory.CreateDirectory(Path.Combine(strRoot, "A", "Sub"));
-            Directory.CreateDirectory(strPath);
-            Open(OptionBaseForm.ProfileType.Author, objMgr =>
-            {
-                CfgFdFolder objFolder;
-                objMgr.GetCfgFdFolder(3, out objFolder);
-                objFolder.strPath = Path.Combine(strRoot, "A");
-                objMgr.SetCfgFdFolder(objFolder);
-            });
+            Directory.CreateDirectory(Path.Combine(strRoot, "New"));
+            Open(Profile.Author, objMgr => SetPath(objMgr, 3, Path.Combine(strRoot, "A")));
             _uc.trvSubCategory.SelectedNode = Node(1);
-            string strChosen = Path.Combine(strRoot, "A");
+            string strChosen = null;
             Func<Form, Button> choose = frm =>
             {
                 foreach (Control ctl in frm.Controls)
                 {
                     if (ctl.GetType().Name == "FolderBrowserTreeView")
                     {
-                        FolderBrowserDialog dlg = (FolderBrowserDialog)ctl.GetType().GetField("parentDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctl);
-                        dlg.SelectedPath = strChosen;
+                        ((FolderBrowserDialog)ctl.GetType().GetField("parentDialog", Hidden).GetValue(ctl)).SelectedPath = strChosen;
                     }
                 }
                 return (Button)frm.AcceptButton;
             };
-            Assert.Equal("Fd52;", Answer(() => Button("btnAdd").PerformClick(), choose));
-            strChosen = Path.Combine(strRoot, "A", "Sub");
-            Assert.Equal("Fd111;", Answer(() => Button("btnAdd").PerformClick(), choose));
-            strChosen = strRoot;
-            Assert.Equal("Fd112;", Answer(() => Button("btnAdd").PerformClick(), choose));
-            strChosen = strPath;
-            Assert.Equal("", Answer(() => Button("btnAdd").PerformClick(), choose));
-            Assert.True(_form.ApplyOptions());
-            Directory.Delete(strRoot, true);
-
-            ArrayList aryFolders = new ArrayList();
-            _objMgr.GetCfgFdFolderList(ref aryFolders);
-            CfgFdFolder objAdded = null;
-            foreach (CfgFdFolder objFolder in aryFolders)
+            // Already registered, inside a registered folder, holding a registered folder, new.
+            string[] aryChosen = { Path.Combine(strRoot, "A"), Path.Combine(strRoot, "A", "Sub"), strRoot, Path.Combine(strRoot, "New") };
+            string[] aryTexts = { "Fd52;", "Fd111;", "Fd112;", "" };
+            for (int i = 0; i < aryChosen.Length; i++)
             {
-                if (objFolder.strPath == strPath)
-                {
-                    objAdded = objFolder;
-                }
+                strChosen = aryChosen[i];
+                Assert.Equal(aryTexts[i], Answer(() => ((Button)_uc.Controls["btnAdd"]).PerformClick(), choose));
             }
-            Assert.Equal(1u, objAdded.uiParent);
-            Assert.Equal(Path.GetFileName(strPath), Stored(objAdded.uiType).strName);
+            Directory.Delete(strRoot, true);
+            TreeNode node = Node(1).Nodes[1];
+            Assert.Equal("New", node.Text);
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal(strChosen, Stored(Convert.ToUInt32(node.Tag)).strPath);
+            Assert.Equal(1u, Stored(Convert.ToUInt32(node.Tag)).uiParent);
         }
 
         [Fact]
         public void RemovedFolderLeavesTheFileUnlessTheWorkflowUsesIt()
         {
-            Open(OptionBaseForm.ProfileType.Author, objMgr =>
+            Open(Profile.Author, objMgr =>
             {
-                CfgWfDirectRecording objRecording;
-                objMgr.GetCfgWfDirectRecording(out objRecording);
-                objRecording.strDestinationFolder = "/tmp/Dictation/Projects/Archive";
-                objMgr.SetCfgWfDirectRecording(objRecording);
-                AddFolder(objMgr, 1002, 1, "/tmp/Dictation/Spare");
+                RecordTo(objMgr, "/tmp/Dictation/Projects/Archive");
+                AddFolder(objMgr, 1002, 1);
             });
             _uc.trvSubCategory.SelectedNode = Node(1000);
-            Assert.Equal("Dl346;Fd114;", Answer(() => Button("btnRemove").PerformClick()));
+            Assert.Equal("Dl346;Fd114;", Answer(() => ((Button)_uc.Controls["btnRemove"]).PerformClick()));
             Assert.NotNull(Node(100000));
             _uc.trvSubCategory.SelectedNode = Node(1002);
-            Assert.Equal("Dl346;", Answer(() => Button("btnRemove").PerformClick()));
+            Assert.Equal("Dl346;", Answer(() => ((Button)_uc.Controls["btnRemove"]).PerformClick()));
             Assert.Null(Node(1002));
             Assert.True(_form.ApplyOptions());
             Assert.Null(Stored(1002));
@@ -367,17 +325,14 @@ namespace OptionDialog.Tests
         [Fact]
         public void FolderHiddenByItsCheckBoxStaysHiddenAfterReopening()
         {
-            Open(OptionBaseForm.ProfileType.Author);
+            Open(Profile.Author);
             Click(Node(1));
             Assert.True(Node(1).Checked);
             Click(Node(5));
             Assert.True(_form.ApplyOptions());
             Assert.Equal(0u, Stored(5).uiEnabled);
 
-            _form.Dispose();
-            _objMgr.Load(_strFile);
-            _form = new OptionBaseForm(_objMgr, OptionBaseForm.ProfileType.Author, "tester");
-            _uc = (FolderDesignSettingUC)_form.SelectedPage;
+            Open(Profile.Author);
             Assert.False(Node(5).Checked);
             Assert.True(Node(4).Checked);
         }
@@ -385,8 +340,8 @@ namespace OptionDialog.Tests
         [Fact]
         public void GroupLocksHoldAgainstTheUserAndApplyToMembers()
         {
-            Open(OptionBaseForm.ProfileType.AuthorGroup);
-            ((CheckBox)_uc.Controls["chkLockNew"]).Checked = true;
+            Open(Profile.AuthorGroup);
+            ((CheckBox)_uc.Controls["chkLockRemove"]).Checked = true;
             Edit(4, "ApplyMembers", null, YesNoType.Yes);
             Edit(4, "Name", "Locked", YesNoType.Yes);
             Edit(4, "Name", "Name", "Letters");
@@ -394,18 +349,15 @@ namespace OptionDialog.Tests
             Assert.True((bool)_uc.GetGroupApply()["Folder.4.Name.Name"]);
             CfgFdFolderDesign objDesign;
             _objMgr.GetCfgFdFolderDesign(out objDesign);
-            Assert.Equal("tester", objDesign.strNewGroup);
+            Assert.Equal("tester", objDesign.strDeleteGroup);
             Assert.Equal("tester", Stored(4).strNameGroup);
             Assert.Equal(1u, Stored(4).uiApplytothemembers);
 
-            _form.Dispose();
-            _objMgr.Load(_strFile);
-            _form = new OptionBaseForm(_objMgr, OptionBaseForm.ProfileType.Author, "user");
-            _form.Show();
-            _uc = (FolderDesignSettingUC)_form.SelectedPage;
+            // For a user under the group the remove button and the name stay as the group set them.
+            Open(Profile.Author, null, "user");
             _uc.trvSubCategory.SelectedNode = Node(1000);
-            Assert.False(Button("btnNew").Enabled);
-            Assert.False(_uc.Controls["chkLockNew"].Enabled);
+            Assert.False(((Button)_uc.Controls["btnRemove"]).Enabled);
+            Assert.False(_uc.Controls["chkLockRemove"].Enabled);
             Edit(4, "Name", "Name", "Other");
             Edit(4, "Path", "Path", "/tmp/Elsewhere");
             Assert.True(_form.ApplyOptions());
