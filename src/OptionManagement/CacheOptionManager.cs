@@ -195,18 +195,34 @@ namespace OptionManagement
 		}
 
 		// Mail and FTP profiles
-		public Return GetCfgMfEmailProfile(uint uiId, out CfgMfEmailProfile objProfile)
+		private static CfgMfProfile FindProfile(ArrayList aryProfiles, uint uiId)
 		{
-			objProfile = null;
-			foreach (CfgMfEmailProfile objStored in _objData.arrMfEmailProfile)
+			foreach (CfgMfProfile objStored in aryProfiles)
 			{
 				if (objStored.uiProfileId == uiId)
 				{
-					objProfile = Copy(objStored);
-					return Return.Success;
+					return Copy(objStored);
 				}
 			}
-			return Return.NotFound;
+			return null;
+		}
+
+		private static uint ProfileNameToId(ArrayList aryProfiles, string strName)
+		{
+			foreach (CfgMfProfile objStored in aryProfiles)
+			{
+				if (objStored.strProfileName == strName)
+				{
+					return objStored.uiProfileId;
+				}
+			}
+			return 0;
+		}
+
+		public Return GetCfgMfEmailProfile(uint uiId, out CfgMfEmailProfile objProfile)
+		{
+			objProfile = (CfgMfEmailProfile)FindProfile(_objData.arrMfEmailProfile, uiId);
+			return objProfile == null ? Return.NotFound : Return.Success;
 		}
 
 		public int GetCfgMfEmailProfileCount()
@@ -216,14 +232,7 @@ namespace OptionManagement
 
 		public uint GetCfgMfEmailProfileNameToId(string strName)
 		{
-			foreach (CfgMfEmailProfile objStored in _objData.arrMfEmailProfile)
-			{
-				if (objStored.strProfileName == strName)
-				{
-					return objStored.uiProfileId;
-				}
-			}
-			return 0;
+			return ProfileNameToId(_objData.arrMfEmailProfile, strName);
 		}
 
 		public Return GetCfgMfEmailProfileList(out ArrayList aryList)
@@ -234,16 +243,8 @@ namespace OptionManagement
 
 		public Return GetCfgMfFTPProfile(uint uiId, out CfgMfFTPProfile objProfile)
 		{
-			objProfile = null;
-			foreach (CfgMfFTPProfile objStored in _objData.arrMfFTPProfile)
-			{
-				if (objStored.uiProfileId == uiId)
-				{
-					objProfile = Copy(objStored);
-					return Return.Success;
-				}
-			}
-			return Return.NotFound;
+			objProfile = (CfgMfFTPProfile)FindProfile(_objData.arrMfFTPProfile, uiId);
+			return objProfile == null ? Return.NotFound : Return.Success;
 		}
 
 		public int GetCfgMfFTPProfileCount()
@@ -253,14 +254,7 @@ namespace OptionManagement
 
 		public uint GetCfgMfFTPProfileNameToId(string strName)
 		{
-			foreach (CfgMfFTPProfile objStored in _objData.arrMfFTPProfile)
-			{
-				if (objStored.strProfileName == strName)
-				{
-					return objStored.uiProfileId;
-				}
-			}
-			return 0;
+			return ProfileNameToId(_objData.arrMfFTPProfile, strName);
 		}
 
 		public Return GetCfgMfFTPProfileList(out ArrayList aryList)

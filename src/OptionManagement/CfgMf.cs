@@ -3,18 +3,25 @@ using System.Collections;
 
 namespace OptionManagement
 {
+	/// <summary>
+	/// A mail or FTP profile: its number and name.
+	/// </summary>
 	[Serializable]
-	public class CfgMfEmailProfile
+	public class CfgMfProfile
 	{
 		public uint uiProfileId;
 		public string strProfileName = "";
 	}
 
 	[Serializable]
-	public class CfgMfFTPProfile
+	public class CfgMfEmailProfile : CfgMfProfile
 	{
-		public uint uiProfileId;
-		public string strProfileName = "", strServerInformationAddress = "", strLoginID = "", strDirectryForDictation = "", strDirectryForDocument = "";
+	}
+
+	[Serializable]
+	public class CfgMfFTPProfile : CfgMfProfile
+	{
+		public string strServerInformationAddress = "", strLoginID = "", strDirectryForDictation = "", strDirectryForDocument = "";
 	}
 
 	[Serializable]
