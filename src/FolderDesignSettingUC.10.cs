@@ -215,67 +215,71 @@ namespace OptionDialog
 
             objCfgFdFolder.uiFormatConversionOriginalDeletion = (uint)objData.FormatConversion.OriginalDeletion;
 
-            //"指定したアドレスへ通知する(E)"チェックボックス
-            objCfgFdFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
+            // The group's load reads no automatic sending, so its save writes none.
+            if (this.Profile != OptionBaseForm.ProfileType.AuthorGroup)
+            {
+                //"指定したアドレスへ通知する(E)"チェックボックス
+                objCfgFdFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
 
-            //"メールを送信するプロファイル(Z)"リンクラベル
-            objCfgFdFolder.clsAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
+                //"メールを送信するプロファイル(Z)"リンクラベル
+                objCfgFdFolder.clsAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
 
-            //"To(T)"テキストボックス
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, objCfgFdFolder.clsAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, objCfgFdFolder.clsAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, objCfgFdFolder.clsAutoMail.arrBccList);
-            objCfgFdFolder.clsAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrToList);
-            objCfgFdFolder.clsAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrCcList);
-            objCfgFdFolder.clsAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrBccList);
+                //"To(T)"テキストボックス
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, objCfgFdFolder.clsAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, objCfgFdFolder.clsAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, objCfgFdFolder.clsAutoMail.arrBccList);
+                objCfgFdFolder.clsAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrToList);
+                objCfgFdFolder.clsAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrCcList);
+                objCfgFdFolder.clsAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrBccList);
 
-            //"件名(U)"テキストボックス
-            objCfgFdFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
+                //"件名(U)"テキストボックス
+                objCfgFdFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
 
-            //"本文"テキストボックス
-            objCfgFdFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
+                //"本文"テキストボックス
+                objCfgFdFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
 
-            //"通知内容の編集を許可する(X)"チェックボックス
-            objCfgFdFolder.clsAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmail.Prompt);
+                //"通知内容の編集を許可する(X)"チェックボックス
+                objCfgFdFolder.clsAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmail.Prompt);
 
-            //"メールを送信するプロファイル(N)"リンクラベル
-            //"To(O)"テキストボックス
-            //"Cc(C)"テキストボックス
-            //"Bcc(B)"テキストボックス
-            //"件名(B)"テキストボックス
-            //"本文"テキストボックス
+                //"メールを送信するプロファイル(N)"リンクラベル
+                //"To(O)"テキストボックス
+                //"Cc(C)"テキストボックス
+                //"Bcc(B)"テキストボックス
+                //"件名(B)"テキストボックス
+                //"本文"テキストボックス
 
-            objCfgFdFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
-            objCfgFdFolder.clsAlternativeAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
+                objCfgFdFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
+                objCfgFdFolder.clsAlternativeAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
 
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, objCfgFdFolder.clsAlternativeAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrToList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, objCfgFdFolder.clsAlternativeAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrToList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
 
-            objCfgFdFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
-            objCfgFdFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
-            objCfgFdFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmailAlt.Prompt);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
+                objCfgFdFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
+                objCfgFdFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmailAlt.Prompt);
 
-            //"FTP Server へ通知する(Y)"チェックボックス
-            objCfgFdFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
+                //"FTP Server へ通知する(Y)"チェックボックス
+                objCfgFdFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
 
-            //"FTPサーバプロファイル(I)"リストボックス
-            this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, objCfgFdFolder.clsAutoFTP);
+                //"FTPサーバプロファイル(I)"リストボックス
+                this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, objCfgFdFolder.clsAutoFTP);
 
-            //"送信内容の編集を許可する(T)"チェックボックス
-            objCfgFdFolder.clsAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTP.Prompt);
+                //"送信内容の編集を許可する(T)"チェックボックス
+                objCfgFdFolder.clsAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTP.Prompt);
 
-            //"FTP Server へ通知する(F)"チェックボックス
-            objCfgFdFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
+                //"FTP Server へ通知する(F)"チェックボックス
+                objCfgFdFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
 
-            //"FTPサーバプロファイル(E)"リストボックス
-            this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, objCfgFdFolder.clsAlternativeAutoFTP);
+                //"FTPサーバプロファイル(E)"リストボックス
+                this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, objCfgFdFolder.clsAlternativeAutoFTP);
 
-            //"送信内容の編集を許可する(S)"チェックボックス
-            objCfgFdFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTPAlt.Prompt);
+                //"送信内容の編集を許可する(S)"チェックボックス
+                objCfgFdFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTPAlt.Prompt);
+            }
 
             //"指定条件で送信済みファイルをコピー削除する(S)"チェックボックス
             objCfgFdFolder.uiBuckup = (uint)objData.Backup.Enabled;
@@ -408,67 +412,71 @@ namespace OptionDialog
 
             objCfgFdFolder.uiFormatConversionOriginalDeletion = (uint)objData.FormatConversion.OriginalDeletion;
 
-            //"指定したアドレスへ通知する(E)"チェックボックス
-            objCfgFdFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
+            // The group's load reads no automatic sending, so its save writes none.
+            if (this.Profile != OptionBaseForm.ProfileType.AuthorGroup)
+            {
+                //"指定したアドレスへ通知する(E)"チェックボックス
+                objCfgFdFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
 
-            //"メールを送信するプロファイル(Z)"リンクラベル
-            objCfgFdFolder.clsAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
+                //"メールを送信するプロファイル(Z)"リンクラベル
+                objCfgFdFolder.clsAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
 
-            //"To(T)"テキストボックス
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, objCfgFdFolder.clsAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, objCfgFdFolder.clsAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, objCfgFdFolder.clsAutoMail.arrBccList);
-            objCfgFdFolder.clsAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrToList);
-            objCfgFdFolder.clsAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrCcList);
-            objCfgFdFolder.clsAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrBccList);
+                //"To(T)"テキストボックス
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, objCfgFdFolder.clsAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, objCfgFdFolder.clsAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, objCfgFdFolder.clsAutoMail.arrBccList);
+                objCfgFdFolder.clsAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrToList);
+                objCfgFdFolder.clsAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrCcList);
+                objCfgFdFolder.clsAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAutoMail.arrBccList);
 
-            //"件名(U)"テキストボックス
-            objCfgFdFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
+                //"件名(U)"テキストボックス
+                objCfgFdFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
 
-            //"本文"テキストボックス
-            objCfgFdFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
+                //"本文"テキストボックス
+                objCfgFdFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
 
-            //"通知内容の編集を許可する(X)"チェックボックス
-            objCfgFdFolder.clsAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmail.Prompt);
+                //"通知内容の編集を許可する(X)"チェックボックス
+                objCfgFdFolder.clsAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmail.Prompt);
 
-            //"メールを送信するプロファイル(N)"リンクラベル
-            //"To(O)"テキストボックス
-            //"Cc(C)"テキストボックス
-            //"Bcc(B)"テキストボックス
-            //"件名(B)"テキストボックス
-            //"本文"テキストボックス
+                //"メールを送信するプロファイル(N)"リンクラベル
+                //"To(O)"テキストボックス
+                //"Cc(C)"テキストボックス
+                //"Bcc(B)"テキストボックス
+                //"件名(B)"テキストボックス
+                //"本文"テキストボックス
 
-            objCfgFdFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
-            objCfgFdFolder.clsAlternativeAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
+                objCfgFdFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
+                objCfgFdFolder.clsAlternativeAutoMail.uiMailProfile = this.CacheOptMgr.GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
 
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, objCfgFdFolder.clsAlternativeAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrToList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
-            objCfgFdFolder.clsAlternativeAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, objCfgFdFolder.clsAlternativeAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailTo = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrToList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailCc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrCcList);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailBcc = this.ConvertEmailDestinationToSaveDataString(objCfgFdFolder.clsAlternativeAutoMail.arrBccList);
 
-            objCfgFdFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
-            objCfgFdFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
-            objCfgFdFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmailAlt.Prompt);
+                objCfgFdFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
+                objCfgFdFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
+                objCfgFdFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)(objData.AutoSendViaEmailAlt.Prompt);
 
-            //"FTP Server へ通知する(Y)"チェックボックス
-            objCfgFdFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
+                //"FTP Server へ通知する(Y)"チェックボックス
+                objCfgFdFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
 
-            //"FTPサーバプロファイル(I)"リストボックス
-            this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, objCfgFdFolder.clsAutoFTP);
+                //"FTPサーバプロファイル(I)"リストボックス
+                this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, objCfgFdFolder.clsAutoFTP);
 
-            //"送信内容の編集を許可する(T)"チェックボックス
-            objCfgFdFolder.clsAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTP.Prompt);
+                //"送信内容の編集を許可する(T)"チェックボックス
+                objCfgFdFolder.clsAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTP.Prompt);
 
-            //"FTP Server へ通知する(F)"チェックボックス
-            objCfgFdFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
+                //"FTP Server へ通知する(F)"チェックボックス
+                objCfgFdFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
 
-            //"FTPサーバプロファイル(E)"リストボックス
-            this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, objCfgFdFolder.clsAlternativeAutoFTP);
+                //"FTPサーバプロファイル(E)"リストボックス
+                this.GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, objCfgFdFolder.clsAlternativeAutoFTP);
 
-            //"送信内容の編集を許可する(S)"チェックボックス
-            objCfgFdFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTPAlt.Prompt);
+                //"送信内容の編集を許可する(S)"チェックボックス
+                objCfgFdFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)(objData.AutoSendViaFTPAlt.Prompt);
+            }
 
             //"指定条件で送信済みファイルをコピー削除する(S)"チェックボックス
             objCfgFdFolder.uiBuckup = (uint)objData.Backup.Enabled;

@@ -94,52 +94,56 @@ namespace OptionDialog
             clsFolder.uiFormatConversion = (uint)objData.FormatConversion.Enabled;
             clsFolder.uiFormatConversionAudioFormat = FDComClass.ConvAudioFormat(objData.FormatConversion.Format, objData.FormatConversion.Attribute);
             clsFolder.uiFormatConversionOriginalDeletion = (uint)objData.FormatConversion.OriginalDeletion;
-            clsFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
+            // The group's load reads no automatic sending, so its save writes none.
+            if (this.Profile != OptionBaseForm.ProfileType.AuthorGroup)
+            {
+                clsFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
 
-            // 自動メール用処理 ベース送信设定
-            clsFolder.clsAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
-            // Each destination list is converted first. The string forms on the next lines are
-            // built from the converted lists, so those lines must stay after these calls.
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, clsFolder.clsAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, clsFolder.clsAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, clsFolder.clsAutoMail.arrBccList);
-            clsFolder.clsAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrToList);
-            clsFolder.clsAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrCcList);
-            clsFolder.clsAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrBccList);
+                // 自動メール用処理 ベース送信设定
+                clsFolder.clsAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
+                // Each destination list is converted first. The string forms on the next lines are
+                // built from the converted lists, so those lines must stay after these calls.
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, clsFolder.clsAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, clsFolder.clsAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, clsFolder.clsAutoMail.arrBccList);
+                clsFolder.clsAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrToList);
+                clsFolder.clsAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrCcList);
+                clsFolder.clsAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrBccList);
 
-            clsFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
-            clsFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
+                clsFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
+                clsFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
 
-            clsFolder.clsAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmail.Prompt;
+                clsFolder.clsAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmail.Prompt;
 
-            // 自動メール用処理 用紙サイズオーバーした場合の送信设定
-            clsFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
-            clsFolder.clsAlternativeAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, clsFolder.clsAlternativeAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, clsFolder.clsAlternativeAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, clsFolder.clsAlternativeAutoMail.arrBccList);
-            clsFolder.clsAlternativeAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrToList);
-            clsFolder.clsAlternativeAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrCcList);
-            clsFolder.clsAlternativeAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrBccList);
+                // 自動メール用処理 用紙サイズオーバーした場合の送信设定
+                clsFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
+                clsFolder.clsAlternativeAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, clsFolder.clsAlternativeAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, clsFolder.clsAlternativeAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, clsFolder.clsAlternativeAutoMail.arrBccList);
+                clsFolder.clsAlternativeAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrToList);
+                clsFolder.clsAlternativeAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrCcList);
+                clsFolder.clsAlternativeAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrBccList);
 
-            clsFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
-            clsFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
+                clsFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
+                clsFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
 
-            clsFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmailAlt.Prompt;
+                clsFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmailAlt.Prompt;
 
-            // 自動FTP用処理 ベース送信设定
-            clsFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
-            // The FTP profile fields are filled into the FTP settings object by the helper, not by
-            // assignment.
-            GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, clsFolder.clsAutoFTP);
+                // 自動FTP用処理 ベース送信设定
+                clsFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
+                // The FTP profile fields are filled into the FTP settings object by the helper, not by
+                // assignment.
+                GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, clsFolder.clsAutoFTP);
 
-            clsFolder.clsAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTP.Prompt;
+                clsFolder.clsAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTP.Prompt;
 
-            // 自動FTP用処理 用紙サイズオーバーした場合の送信设定
-            clsFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
-            GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, clsFolder.clsAlternativeAutoFTP);
+                // 自動FTP用処理 用紙サイズオーバーした場合の送信设定
+                clsFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
+                GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, clsFolder.clsAlternativeAutoFTP);
 
-            clsFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTPAlt.Prompt;
+                clsFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTPAlt.Prompt;
+            }
 
             clsFolder.uiBuckup = (uint)objData.Backup.Enabled;
             clsFolder.uiCleaning = (uint)objData.Cleaning.Enabled;
@@ -386,48 +390,52 @@ namespace OptionDialog
             clsFolder.uiFormatConversion = (uint)objData.FormatConversion.Enabled;
             clsFolder.uiFormatConversionAudioFormat = FDComClass.ConvAudioFormat(objData.FormatConversion.Format, objData.FormatConversion.Attribute);
             clsFolder.uiFormatConversionOriginalDeletion = (uint)objData.FormatConversion.OriginalDeletion;
-            clsFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
+            // The group's load reads no automatic sending, so its save writes none.
+            if (this.Profile != OptionBaseForm.ProfileType.AuthorGroup)
+            {
+                clsFolder.clsAutoMail.uiEnable = (uint)objData.AutoSendViaEmail.Enabled;
 
-            // 自動メール用処理 ベース送信设定
-            clsFolder.clsAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, clsFolder.clsAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, clsFolder.clsAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, clsFolder.clsAutoMail.arrBccList);
-            clsFolder.clsAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrToList);
-            clsFolder.clsAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrCcList);
-            clsFolder.clsAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrBccList);
+                // 自動メール用処理 ベース送信设定
+                clsFolder.clsAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmail.Profile);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.TO, clsFolder.clsAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.CC, clsFolder.clsAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmail.BCC, clsFolder.clsAutoMail.arrBccList);
+                clsFolder.clsAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrToList);
+                clsFolder.clsAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrCcList);
+                clsFolder.clsAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAutoMail.arrBccList);
 
-            clsFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
-            clsFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
+                clsFolder.clsAutoMail.strMailSubject = objData.AutoSendViaEmail.Subject;
+                clsFolder.clsAutoMail.strMailBody = objData.AutoSendViaEmail.Body;
 
-            clsFolder.clsAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmail.Prompt;
+                clsFolder.clsAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmail.Prompt;
 
-            // 自動メール用処理 用紙サイズオーバーした場合の送信设定
-            clsFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
-            clsFolder.clsAlternativeAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, clsFolder.clsAlternativeAutoMail.arrToList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, clsFolder.clsAlternativeAutoMail.arrCcList);
-            ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, clsFolder.clsAlternativeAutoMail.arrBccList);
-            clsFolder.clsAlternativeAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrToList);
-            clsFolder.clsAlternativeAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrCcList);
-            clsFolder.clsAlternativeAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrBccList);
+                // 自動メール用処理 用紙サイズオーバーした場合の送信设定
+                clsFolder.clsAlternativeAutoMail.uiEnable = (uint)objData.AutoSendViaEmailAlt.Enabled;
+                clsFolder.clsAlternativeAutoMail.uiMailProfile = ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.TO, clsFolder.clsAlternativeAutoMail.arrToList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.CC, clsFolder.clsAlternativeAutoMail.arrCcList);
+                ConvertEmailDestinationToSaveData(objData.AutoSendViaEmailAlt.BCC, clsFolder.clsAlternativeAutoMail.arrBccList);
+                clsFolder.clsAlternativeAutoMail.strMailTo = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrToList);
+                clsFolder.clsAlternativeAutoMail.strMailCc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrCcList);
+                clsFolder.clsAlternativeAutoMail.strMailBcc = ConvertEmailDestinationToSaveDataString(clsFolder.clsAlternativeAutoMail.arrBccList);
 
-            clsFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
-            clsFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
+                clsFolder.clsAlternativeAutoMail.strMailSubject = objData.AutoSendViaEmailAlt.Subject;
+                clsFolder.clsAlternativeAutoMail.strMailBody = objData.AutoSendViaEmailAlt.Body;
 
-            clsFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmailAlt.Prompt;
+                clsFolder.clsAlternativeAutoMail.uiMailPrompt = (uint)objData.AutoSendViaEmailAlt.Prompt;
 
-            // 自動FTP用処理 ベース送信设定
-            clsFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
-            GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, clsFolder.clsAutoFTP);
+                // 自動FTP用処理 ベース送信设定
+                clsFolder.clsAutoFTP.uiEnable = (uint)objData.AutoSendViaFTP.Enabled;
+                GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTP.Profile, clsFolder.clsAutoFTP);
 
-            clsFolder.clsAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTP.Prompt;
+                clsFolder.clsAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTP.Prompt;
 
-            // 自動FTP用処理 用紙サイズオーバーした場合の送信设定
-            clsFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
-            GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, clsFolder.clsAlternativeAutoFTP);
+                // 自動FTP用処理 用紙サイズオーバーした場合の送信设定
+                clsFolder.clsAlternativeAutoFTP.uiEnable = (uint)objData.AutoSendViaFTPAlt.Enabled;
+                GetCfgMfFTPProfileStrToAry(objData.AutoSendViaFTPAlt.Profile, clsFolder.clsAlternativeAutoFTP);
 
-            clsFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTPAlt.Prompt;
+                clsFolder.clsAlternativeAutoFTP.uiFTPPrompt = (uint)objData.AutoSendViaFTPAlt.Prompt;
+            }
 
             clsFolder.uiBuckup = (uint)objData.Backup.Enabled;
             clsFolder.uiCleaning = (uint)objData.Cleaning.Enabled;
