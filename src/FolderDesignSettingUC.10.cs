@@ -191,7 +191,7 @@ namespace OptionDialog
                 return false;
             }
 
-            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData);
+            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData, objCfgFdFolder.uiApplytothemembers);
 
             //"有効化"チェックボックス
             objCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
@@ -319,7 +319,7 @@ namespace OptionDialog
                 return false;
             }
 
-            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData);
+            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData, objCfgFdFolder.uiApplytothemembers);
             
             //"有効化"チェックボックス
             objCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
@@ -382,7 +382,7 @@ namespace OptionDialog
                 return true;
             }
 
-            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData);
+            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData, objCfgFdFolder.uiApplytothemembers);
 
             //"有効化"チェックボックス
             objCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
@@ -639,10 +639,9 @@ namespace OptionDialog
             return strBuilder.ToString();
         }
 
-        private uint SetGroupApplyMembersData(FdrPrpFolderCoreClass objCfgFdFolder)
+        // uiVal is the stored value; a user's folder class has no apply to members and keeps it.
+        private uint SetGroupApplyMembersData(FdrPrpFolderCoreClass objCfgFdFolder, uint uiVal)
         {
-            uint uiVal = 0;
-
             if (objCfgFdFolder is IFdrPrpGroupApplyMembers)
             {
                 IFdrPrpGroupApplyMembers applyMembers = (IFdrPrpGroupApplyMembers)objCfgFdFolder;
@@ -675,7 +674,7 @@ namespace OptionDialog
                 return true;
             }
 
-            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData);
+            objCfgFdFolder.uiApplytothemembers = this.SetGroupApplyMembersData(objData, objCfgFdFolder.uiApplytothemembers);
 
             //"有効化"チェックボックス
             objCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;

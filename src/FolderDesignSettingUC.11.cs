@@ -84,7 +84,7 @@ namespace OptionDialog
 
             // The field order below does not matter for storage. The record is written only once,
             // at the end.
-            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, clsFolder.uiApplytothemembers);
             clsFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             clsFolder.strName = objData.Name.Name;
             clsFolder.strPath = objData.Path.Path;
@@ -291,7 +291,7 @@ namespace OptionDialog
                 return false;
             }
 
-            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, clsFolder.uiApplytothemembers);
             clsFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             clsFolder.strName = objData.Name.Name;
             clsFolder.strPath = objData.Path.Path;
@@ -980,7 +980,7 @@ namespace OptionDialog
                 return false;
             }
 
-            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, clsFolder.uiApplytothemembers);
             clsFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             clsFolder.strName = objData.Name.Name;
             clsFolder.strPath = objData.Path.Path;
@@ -1014,7 +1014,7 @@ namespace OptionDialog
                 return false;
             }
 
-            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            clsFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, clsFolder.uiApplytothemembers);
             clsFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             clsFolder.strName = objData.Name.Name;
             clsFolder.strPath = objData.Path.Path;

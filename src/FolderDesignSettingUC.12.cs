@@ -37,7 +37,7 @@ namespace OptionDialog
             }
 
             // 全フォルダ設定
-            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, objSrcCfgFdFolder.uiApplytothemembers);
             objSrcCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             objSrcCfgFdFolder.strName = objData.Name.Name;
             objSrcCfgFdFolder.strPath = objData.Path.Path;
@@ -80,7 +80,7 @@ namespace OptionDialog
             }
 
             // 全フォルダ設定
-            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, objSrcCfgFdFolder.uiApplytothemembers);
             objSrcCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             objSrcCfgFdFolder.strName = objData.Name.Name;
             objSrcCfgFdFolder.strPath = objData.Path.Path;
@@ -120,7 +120,7 @@ namespace OptionDialog
             }
 
             // 全フォルダ設定
-            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, objSrcCfgFdFolder.uiApplytothemembers);
             objSrcCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             objSrcCfgFdFolder.strName = objData.Name.Name;
             // The other tray stores only the common fields: member scope, enabled state, name and
@@ -157,7 +157,7 @@ namespace OptionDialog
             }
 
             // 全フォルダ設定
-            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, objSrcCfgFdFolder.uiApplytothemembers);
             objSrcCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             objSrcCfgFdFolder.strName = objData.Name.Name;
             // The document tray writes no path. It stores the supported document type instead, so
@@ -194,7 +194,7 @@ namespace OptionDialog
             }
 
             // 全フォルダ設定
-            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData);
+            objSrcCfgFdFolder.uiApplytothemembers = SetGroupApplyMembersData(objData, objSrcCfgFdFolder.uiApplytothemembers);
             objSrcCfgFdFolder.uiEnabled = (uint)objData.Enabled.Enabled;
             objSrcCfgFdFolder.strName = objData.Name.Name;
             objSrcCfgFdFolder.strPath = objData.Path.Path;
