@@ -32,19 +32,20 @@ namespace OptionDialog
 			// *Group fields, so a user save never clears a lock held by a group, and the reverse.
 			if(Profile == OptionBaseForm.ProfileType.Author || Profile == OptionBaseForm.ProfileType.Transcriptionist)
 			{
+				// A box that only shows a group's lock is not written into the user's fields.
 				if(chkLockNew.Checked == false)
 					objData.strNewUser = "";
-				else
+				else if(!_blnbtnNewLocked)
 					objData.strNewUser = ProfileName;
 
 				if(chkLockAdd.Checked == false)
 					objData.strAddUser = "";
-				else
+				else if(!_blnbtnAddLocked)
 					objData.strAddUser = ProfileName;
 
 				if(chkLockRemove.Checked == false)
 					objData.strDeleteUser = "";
-				else
+				else if(!_blnbtnRemoveLocked)
 					objData.strDeleteUser = ProfileName;
 			}
 			else

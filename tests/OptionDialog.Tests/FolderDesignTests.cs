@@ -364,5 +364,27 @@ namespace OptionDialog.Tests
             Assert.Equal("Letters", Stored(4).strName);
             Assert.Equal("/tmp/Elsewhere", Stored(4).strPath);
         }
+
+        [Fact]
+        public void GroupAndUserSavesKeepWhatTheOtherProfileHolds()
+        {
+            Open(Profile.AuthorGroup, null, "Group1");
+            ((CheckBox)_uc.Controls["chkLockNew"]).Checked = true;
+            Edit(4, "ApplyMembers", null, YesNoType.Yes);
+            Assert.True(_form.ApplyOptions());
+
+            Open(Profile.Author, null, "Default");
+            Edit(4, "Ownership", "Enabled", YesNoType.Yes);
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal("Smith(smith@example.com)", Stored(3).clsAutoMail.strMailTo);
+            Assert.Equal(1u, Stored(3).clsAutoMail.uiMailProfile);
+            Assert.Single(Stored(3).clsAutoFTP.arrFTPProfileList);
+            Assert.Equal(1u, Stored(4).uiOwnership);
+            Assert.Equal(1u, Stored(4).uiApplytothemembers);
+            CfgFdFolderDesign objDesign;
+            _objMgr.GetCfgFdFolderDesign(out objDesign);
+            Assert.Equal("Group1", objDesign.strNewGroup);
+            Assert.Equal("", objDesign.strNewUser);
+        }
     }
 }
