@@ -1,7 +1,8 @@
 using System;
-using System.Collections;
+using System.Reflection;
 using System.Windows.Forms;
 using GlossaryLibrary;
+using OptionManagement;
 
 namespace OptionDialog
 {
@@ -16,34 +17,15 @@ namespace OptionDialog
             General, Download, Import, Routing, AuthorRule, Author, Worktype, DirectRecording, VoiceRecognition, Receive, AutoCollection, Notification
         }
 
-        /// <summary>
-        /// The notification items of the dialog, in its Reset order. Each has the dialog
-        /// properties Notification&lt;item&gt; (shown) and Notification&lt;item&gt;Order (place).
-        /// </summary>
-        private static readonly string[] cNotificationItems = {
-            "PriorityLevel", "FileName", "AuthorID", "WorkTypeID", "Folder", "Received", "Sender", "OptionItem",
-            "OptionItem2", "OptionItem3", "OptionItem4", "OptionItem5", "OptionItem6", "OptionItem7", "OptionItem8", "OptionItem9", "OptionItem10" };
-        /// <summary>
-        /// The items the dialog's Reset shows.
-        /// </summary>
-        private static readonly string[] cNotificationShownItems = { "PriorityLevel", "FileName", "AuthorID", "Folder", "Received" };
-
         private api _objVelvodorDataKeepWf = new api("Wf");
         private api _objVelvodorDataKeepDl = new api("Dl");
         private WFRoutingSDetailUC _ucRouting = null;
-        // The values of the notification dialog by property name. No option holds them, so they
-        // last for the session.
-        private Hashtable _hstNotification = new Hashtable();
+        // The values of the notification dialog, read from the options the first time it opens;
+        // each field is named "ui" and the dialog's property.
+        private CfgWfNotification _objNotification = null;
 
         public WorkflowSettingUC()
         {
-            for (int i = 0; i < cNotificationItems.Length; i++)
-            {
-                _hstNotification["Notification" + cNotificationItems[i]] = Array.IndexOf(cNotificationShownItems, cNotificationItems[i]) >= 0;
-                _hstNotification["Notification" + cNotificationItems[i] + "Order"] = (uint)(i + 1);
-            }
-            _hstNotification["NotificationAutoClosingEnable"] = false;
-            _hstNotification["NotificationClosingTime"] = 0u;
             this.trvSubCategory.AfterSelect += new TreeViewEventHandler(trvSubCategory_AfterSelect);
         }
 
@@ -85,7 +67,8 @@ namespace OptionDialog
         }
 
         /// <summary>
-        /// Opens the notification dialog with the held values and keeps what OK returns.
+        /// Opens the notification dialog with the held values and keeps what OK returns, to be
+        /// written when the page saves.
         /// </summary>
         private void ShowNotificationDialog()
         {
@@ -93,17 +76,24 @@ namespace OptionDialog
             dlgNotification.SelectedCategory = OptionBaseForm.CategoryType.Workflow.ToString();
             dlgNotification.SelectedSubCategory = SubCategoryType.Notification.ToString();
             dlgNotification.VelvodorKeepDataDl = _objVelvodorDataKeepDl;
-            foreach (DictionaryEntry entry in _hstNotification)
+            if (_objNotification == null)
             {
-                typeof(CustomizeNotificationDialogForm).GetProperty((string)entry.Key).SetValue(dlgNotification, entry.Value, null);
+                CacheOptMgr.GetCfgWfNotification(out _objNotification);
+            }
+            foreach (FieldInfo field in typeof(CfgWfNotification).GetFields())
+            {
+                PropertyInfo prop = typeof(CustomizeNotificationDialogForm).GetProperty(field.Name.Substring(2));
+                prop.SetValue(dlgNotification, Convert.ChangeType(field.GetValue(_objNotification), prop.PropertyType), null);
             }
             dlgNotification.SetControls();
             if (dlgNotification.ShowDialog() == DialogResult.OK)
             {
-                foreach (string strKey in new ArrayList(_hstNotification.Keys))
+                foreach (FieldInfo field in typeof(CfgWfNotification).GetFields())
                 {
-                    _hstNotification[strKey] = typeof(CustomizeNotificationDialogForm).GetProperty(strKey).GetValue(dlgNotification, null);
+                    object objValue = typeof(CustomizeNotificationDialogForm).GetProperty(field.Name.Substring(2)).GetValue(dlgNotification, null);
+                    field.SetValue(_objNotification, Convert.ChangeType(objValue, field.FieldType));
                 }
+                OnOptionEdited();
             }
             dlgNotification.Dispose();
         }
@@ -120,10 +110,15 @@ namespace OptionDialog
         }
 
         /// <summary>
-        /// Writes the routing page back if it was opened.
+        /// Writes the notification values back if the dialog was opened, and the routing page if
+        /// it was opened.
         /// </summary>
         public override bool SetOptions()
         {
+            if (_objNotification != null)
+            {
+                CacheOptMgr.SetCfgWfNotification(_objNotification);
+            }
             if (_ucRouting != null)
             {
                 return _ucRouting.WriteBackOptions();

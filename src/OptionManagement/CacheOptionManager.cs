@@ -23,6 +23,7 @@ namespace OptionManagement
 		public CfgWfAutoCollection clsWfAutoCollection = new CfgWfAutoCollection();
 		public CfgWfAuthorRule clsWfAuthorRule = new CfgWfAuthorRule();
 		public CfgWfRouting clsWfRouting = new CfgWfRouting();
+		public CfgWfNotification clsWfNotification = new CfgWfNotification();
 		public ArrayList arrDvDevice = new ArrayList();
 		public ArrayList arrDvDefaultDevice = new ArrayList();
 	}
@@ -37,7 +38,7 @@ namespace OptionManagement
 			typeof(CfgFdFolder), typeof(CfgFdFolderMail), typeof(CfgFdFolderFtp), typeof(CfgFdFolderDesign),
 			typeof(CfgMfEmailProfile), typeof(CfgMfFTPProfile), typeof(CfgMfMailAddress), typeof(CfgMfPopSmtpAddress),
 			typeof(CfgWfRule), typeof(CfgWfRouting), typeof(CfgWfAutoCollection), typeof(CfgWfAuthorRule), typeof(CfgWfAuthorRuleDetail),
-			typeof(CfgWfDirectRecording), typeof(CfgWfDownload), typeof(CfgWfGeneral), typeof(CfgWfFTPInfo), typeof(CfgWfMailAddressInfo),
+			typeof(CfgWfDirectRecording), typeof(CfgWfDownload), typeof(CfgWfGeneral), typeof(CfgWfFTPInfo), typeof(CfgWfMailAddressInfo), typeof(CfgWfNotification),
 			typeof(CfgDvDevice), typeof(CfgDvElement), typeof(CfgDvElmtBasic), typeof(CfgDvFolderBasic), typeof(CfgDvElmtGeneral),
 			typeof(CfgDvElmtRecording), typeof(CfgDvElmtDisplay), typeof(CfgDvElmtTmpJobData), typeof(CfgDvId),
 			typeof(CfgDvElmtFolder), typeof(CfgDvFolder) };
@@ -339,6 +340,18 @@ namespace OptionManagement
 		public Return SetCfgWfRouting(CfgWfRouting objRouting)
 		{
 			_objData.clsWfRouting = Copy(objRouting);
+			return Return.Success;
+		}
+
+		public Return GetCfgWfNotification(out CfgWfNotification objNotification)
+		{
+			objNotification = Copy(_objData.clsWfNotification);
+			return Return.Success;
+		}
+
+		public Return SetCfgWfNotification(CfgWfNotification objNotification)
+		{
+			_objData.clsWfNotification = Copy(objNotification);
 			return Return.Success;
 		}
 

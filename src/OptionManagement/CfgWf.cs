@@ -57,6 +57,23 @@ namespace OptionManagement
 		public uint uiDeleteOption;
 	}
 
+	/// <summary>
+	/// The notification dialog's values: each item shown (0/1) and its place, auto closing (0/1)
+	/// and its seconds.
+	/// </summary>
+	[Serializable]
+	public class CfgWfNotification
+	{
+		public uint uiNotificationPriorityLevel, uiNotificationFileName, uiNotificationAuthorID, uiNotificationWorkTypeID, uiNotificationFolder, uiNotificationReceived,
+			uiNotificationSender, uiNotificationOptionItem, uiNotificationOptionItem2, uiNotificationOptionItem3, uiNotificationOptionItem4, uiNotificationOptionItem5,
+			uiNotificationOptionItem6, uiNotificationOptionItem7, uiNotificationOptionItem8, uiNotificationOptionItem9, uiNotificationOptionItem10;
+		public uint uiNotificationPriorityLevelOrder, uiNotificationFileNameOrder, uiNotificationAuthorIDOrder, uiNotificationWorkTypeIDOrder, uiNotificationFolderOrder,
+			uiNotificationReceivedOrder, uiNotificationSenderOrder, uiNotificationOptionItemOrder, uiNotificationOptionItem2Order, uiNotificationOptionItem3Order,
+			uiNotificationOptionItem4Order, uiNotificationOptionItem5Order, uiNotificationOptionItem6Order, uiNotificationOptionItem7Order, uiNotificationOptionItem8Order,
+			uiNotificationOptionItem9Order, uiNotificationOptionItem10Order;
+		public uint uiNotificationAutoClosingEnable, uiNotificationClosingTime;
+	}
+
 	[Serializable]
 	public class CfgWfFTPInfo
 	{

@@ -32,6 +32,8 @@ namespace OptionManagement
 		Return GetCfgWfGeneral(out CfgWfGeneral objGeneral);
 		Return GetCfgWfRouting(out CfgWfRouting objRouting);
 		Return SetCfgWfRouting(CfgWfRouting objRouting);
+		Return GetCfgWfNotification(out CfgWfNotification objNotification);
+		Return SetCfgWfNotification(CfgWfNotification objNotification);
 		Return GetCfgDvDevice(string strDeviceName, out CfgDvDevice objDevice);
 		Return SetCfgDvDevice(CfgDvDevice objDevice);
 		Return GetDefaultCfgDvDevice(string strDeviceName, out CfgDvDevice objDevice);

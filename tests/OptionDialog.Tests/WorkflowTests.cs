@@ -163,6 +163,32 @@ namespace OptionDialog.Tests
             Assert.Equal(2, count);
         }
 
+        [Fact]
+        public void NotificationValuesAreInTheOptionsFile()
+        {
+            Open(OptionBaseForm.ProfileType.Author, Routing());
+            TreeView trv = _ucWorkflow.trvSubCategory;
+            Assert.Equal(1, Drive<CustomizeNotificationDialogForm>(() => trv.SelectedNode = trv.Nodes["Notification"], dlg =>
+            {
+                ListView lvw = Find<ListView>(dlg, "lvwItems");
+                lvw.Items[0].Selected = true;
+                Find<Button>(dlg, "btnDown").PerformClick();
+                lvw.Items[3].Checked = true;
+                Find<CheckBox>(dlg, "chkAutoClosingEnable").Checked = true;
+                Find<NumericUpDown>(dlg, "nduAutoClosing").Value = 10;
+                Find<Button>(dlg, "btnOK").PerformClick();
+            }));
+            Assert.True(Find<Button>(_form, "btnApply").Enabled);
+
+            Assert.True(_form.ApplyOptions());
+            CacheOptionManager objMgr = new CacheOptionManager();
+            objMgr.Load(_strFile);
+            CfgWfNotification objStored;
+            objMgr.GetCfgWfNotification(out objStored);
+            Assert.Equal("2 1 1 1 10", objStored.uiNotificationPriorityLevelOrder + " " + objStored.uiNotificationFileNameOrder + " " + objStored.uiNotificationWorkTypeID
+                + " " + objStored.uiNotificationAutoClosingEnable + " " + objStored.uiNotificationClosingTime);
+        }
+
         [Theory]
         [InlineData(OptionBaseForm.ProfileType.Author, true)]
         [InlineData(OptionBaseForm.ProfileType.Transcriptionist, true)]
