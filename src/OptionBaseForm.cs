@@ -53,13 +53,16 @@ namespace OptionDialog
                     CfgFdFolder objNext;
                     _objCacheOptMgr.CreateCfgFdFolder(out objNext);
                     ucFolderDesign.CustomFolderType = Math.Max(objNext.uiType, FolderDesignSettingUC.cCUSTOMSUBFOLDER);
+                    ucFolderDesign.ReturnBtnClicked += new SimpleEventHandler(FolderDesign_ReturnBtnClicked);
                     ucPage = ucFolderDesign;
                     break;
                 case CategoryType.Device:
                     ucPage = new DeviceSettingUC();
                     break;
                 default:
-                    ucPage = new WorkflowSettingUC();
+                    WorkflowSettingUC ucWorkflow = new WorkflowSettingUC();
+                    ucWorkflow.MovetoFolderDesignlnkClicked += new SimpleEventHandler(Workflow_MovetoFolderDesignlnkClicked);
+                    ucPage = ucWorkflow;
                     break;
             }
             ucPage.CacheOptMgr = _objCacheOptMgr;
@@ -82,6 +85,24 @@ namespace OptionDialog
             pnlCategory.Controls.Clear();
             pnlCategory.Controls.Add(ucPage);
             _ucSelected = ucPage;
+        }
+
+        /// <summary>
+        /// The routing page's link: Folder Design, with its return button shown.
+        /// </summary>
+        private void Workflow_MovetoFolderDesignlnkClicked()
+        {
+            lstCategory.SelectedItem = CategoryType.FolderDesign;
+            ((FolderDesignSettingUC)_ucSelected).LinkClicked = true;
+        }
+
+        /// <summary>
+        /// Folder Design's return button: back to Workflow, the button hidden again.
+        /// </summary>
+        private void FolderDesign_ReturnBtnClicked()
+        {
+            ((FolderDesignSettingUC)_ucSelected).LinkClicked = false;
+            lstCategory.SelectedItem = CategoryType.Workflow;
         }
 
         private void Page_OptionEdited()

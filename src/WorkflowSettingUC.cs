@@ -24,6 +24,11 @@ namespace OptionDialog
         // each field is named "ui" and the dialog's property.
         private CfgWfNotification _objNotification = null;
 
+        /// <summary>
+        /// Raised by the routing page's link to Folder Design (the window shows that category).
+        /// </summary>
+        public event SimpleEventHandler MovetoFolderDesignlnkClicked;
+
         public WorkflowSettingUC()
         {
             this.trvSubCategory.AfterSelect += new TreeViewEventHandler(trvSubCategory_AfterSelect);
@@ -55,6 +60,9 @@ namespace OptionDialog
                     _ucRouting.OlyKeepDataWf = _objVelvodorDataKeepWf;
                     _ucRouting.OlyKeepDataDl = _objVelvodorDataKeepDl;
                     _ucRouting.OptionEdited += new SimpleEventHandler(this.OnOptionEdited);
+                    _ucRouting.MovetoFolderDesignlnkClicked += new SimpleEventHandler(this.Routing_MovetoFolderDesignlnkClicked);
+                    // No link leads to the routing page, so its return button is hidden.
+                    _ucRouting.ReturnVisible = false;
                     _ucRouting.SetEachProfileSettings();
                     _ucRouting.Dock = DockStyle.Fill;
                     this.pnlSubCategory.Controls.Add(_ucRouting);
@@ -63,6 +71,14 @@ namespace OptionDialog
             else if (strSubCategory == SubCategoryType.Notification.ToString())
             {
                 ShowNotificationDialog();
+            }
+        }
+
+        private void Routing_MovetoFolderDesignlnkClicked()
+        {
+            if (MovetoFolderDesignlnkClicked != null)
+            {
+                MovetoFolderDesignlnkClicked();
             }
         }
 
