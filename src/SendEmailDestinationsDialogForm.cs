@@ -6,7 +6,8 @@ namespace OptionDialog
     /// Edits the automatic sending of a folder by e-mail: on or off, the To, Cc and Bcc
     /// destinations, subject, note and whether to prompt before sending. A destination is a name
     /// of the address book (the folder stores the entry of that name); the To, Cc and Bcc buttons
-    /// add the names selected in the address book to their box, separated by MailPunct.
+    /// add the names selected in the address book to their box, separated by MailPunct. A typed
+    /// entry that is not in the book is added to it on OK.
     /// </summary>
     public partial class SendEmailDestinationsDialogForm : DialogForm
     {
@@ -193,12 +194,34 @@ namespace OptionDialog
             AddSelectedAddress(txtBcc);
         }
 
+        /// <summary>
+        /// Appends each entry of the box that is not a name of the address book to the book, as
+        /// its name and its address, so that the folder, which stores only entries of the book,
+        /// keeps it.
+        /// </summary>
+        private void AddTypedAddress(string strData)
+        {
+            foreach (string strEntry in strData.Split(_chrMailPunct))
+            {
+                if (strEntry.Length > 0 && System.Array.IndexOf(_strarEmailName, strEntry) < 0)
+                {
+                    System.Array.Resize(ref _strarEmailName, _strarEmailName.Length + 1);
+                    System.Array.Resize(ref _strarEmailAddress, _strarEmailAddress.Length + 1);
+                    _strarEmailName[_strarEmailName.Length - 1] = strEntry;
+                    _strarEmailAddress[_strarEmailAddress.Length - 1] = strEntry;
+                }
+            }
+        }
+
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             _blnEnable = chkEnable.Checked;
             _strToData = txtTo.Text;
             _strCCData = txtCc.Text;
             _strBCCData = txtBcc.Text;
+            AddTypedAddress(_strToData);
+            AddTypedAddress(_strCCData);
+            AddTypedAddress(_strBCCData);
             _strSubject = txtSubject.Text;
             _strNote = txtNote.Text;
             _blnPrompt = chkPrompt.Checked;

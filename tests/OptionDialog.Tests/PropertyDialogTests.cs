@@ -95,7 +95,7 @@ namespace OptionDialog.Tests
 
         /// <summary>
         /// UIEditorClass.EditValue on the row, as the grid's "..." button calls it; drive works
-        /// the dialog that opens.
+        /// each dialog that opens.
         /// </summary>
         private static object Edit(GridItem row, Action<Form> drive)
         {
@@ -105,17 +105,18 @@ namespace OptionDialog.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                Form next = null;
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Modal && f.Visible && dialog == null)
+                    if (f.Modal && f.Visible && f != dialog)
                     {
-                        dialog = f;
+                        next = f;
                         break;
                     }
                 }
-                if (dialog != null)
+                if (next != null)
                 {
-                    timer.Stop();
+                    dialog = next;
                     try
                     {
                         drive(dialog);
@@ -169,6 +170,36 @@ namespace OptionDialog.Tests
             objReloaded.GetCfgFdFolder(4, out objFolder);
             Assert.Equal(new uint[] { 1, 9, (uint)FolderPeriodUnit.Day, (uint)FolderCleaningOption.Delete },
                 new uint[] { objFolder.uiCleaning, objFolder.uiCleaningPeriod, objFolder.uiCleaningUnit, objFolder.uiCleaningOption });
+        }
+
+        [Fact]
+        public void AddressTypedAsEmailDestinationIsKeptByTheFolderAndTheAddressBook()
+        {
+            string strFile = CopyOptions(m => { });
+            using (OptionBaseForm form = OpenWindow(strFile, OptionBaseForm.ProfileType.Author))
+            {
+                GridItem row = Row(form, 3, "AutoSendViaEmail");
+                object value = Edit(row, dialog =>
+                {
+                    if (dialog is SendEmailDestinationsDialogForm)
+                    {
+                        dialog.Controls["txtTo"].Text = "Smith;bob@example.com";
+                    }
+                    Press(dialog, "btnOK");
+                });
+                row.PropertyDescriptor.SetValue(((ITypeDescriptorContext)row).Instance, value);
+                Assert.True(form.ApplyOptions());
+            }
+
+            CacheOptionManager objReloaded = new CacheOptionManager();
+            objReloaded.Load(strFile);
+            CfgFdFolder objFolder;
+            objReloaded.GetCfgFdFolder(3, out objFolder);
+            CfgWfMailAddressInfo objTo = (CfgWfMailAddressInfo)objFolder.clsAutoMail.arrToList[1];
+            Assert.Equal("bob@example.com", objTo.strEmailAddress);
+            CfgMfPopSmtpAddress objAddress;
+            objReloaded.GetCfgMfPopSmtpAddress(out objAddress);
+            Assert.Equal("bob@example.com", ((CfgMfMailAddress)objAddress.arrMailAddress[2]).strAddress);
         }
 
         [Fact]
