@@ -80,6 +80,7 @@ namespace OptionDialog
             this.dgrdAuthorID.Size = new System.Drawing.Size(178, 232);
             this.dgrdAuthorID.TabIndex = 7;
             this.dgrdAuthorID.CurrentCellDirtyStateChanged += new System.EventHandler(this.InputValue_Changed);
+            this.dgrdAuthorID.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.InputValue_Changed);
             this.dgrdAuthorID.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgrdAuthorID_CellEndEdit);
             this.dgrdAuthorID.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellValue_Changed);
             this.dgrdAuthorID.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgrdAuthorID_EditingControlShowing);
@@ -107,6 +108,7 @@ namespace OptionDialog
             this.dgrdWorktype.Size = new System.Drawing.Size(178, 232);
             this.dgrdWorktype.TabIndex = 11;
             this.dgrdWorktype.CurrentCellDirtyStateChanged += new System.EventHandler(this.InputValue_Changed);
+            this.dgrdWorktype.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.InputValue_Changed);
             this.dgrdWorktype.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgrdWorktype_CellEndEdit);
             this.dgrdWorktype.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellValue_Changed);
             this.dgrdWorktype.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgrdWorktype_EditingControlShowing);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -168,6 +169,25 @@ namespace OptionDialog.Tests
             Assert.Equal("AUTHOR2", objBasic.strAuthorID);
             Assert.Equal(1u, objBasic.uiAuthorIDTransferValue);
             Assert.Equal("AUTHOR2", Find<TextBox>(ucBasic, "txtAuthorID").Text);
+        }
+
+        [Fact]
+        public void ClickingMemoUnticksLetterAndMarksTheWorktypesForTransfer()
+        {
+            Open();
+            DataGridView dgrdWorktype = Find<DataGridView>(Page<DVTemplateJobDataSDetailUC>("TL_JobData"), "dgrdWorktype");
+            // A left click on MEMO's check box, as the grid gets it from the mouse.
+            Rectangle rctCell = dgrdWorktype.GetCellDisplayRectangle(0, 1, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, rctCell.X + rctCell.Width / 2, rctCell.Y + rctCell.Height / 2, 0);
+            dgrdWorktype.Focus();
+            foreach (string strMethod in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(DataGridView).GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgrdWorktype, new object[] { e });
+            }
+
+            CfgDvElmtTmpJobData objJob = Elem<CfgDvElmtTmpJobData>(SaveAndReload(), CfgDvDevice.DeviceElemantType.AutherIdJob);
+            Assert.Equal("LETTER=0 MEMO=1 REPORT=0", Ids(objJob.arrWorkTypeIdList));
+            Assert.Equal(1u, objJob.uiWorkTypeIdListTransferValue);
         }
 
         [Fact]
