@@ -120,6 +120,7 @@ namespace OptionDialog
             this.txtFolderName.Visible = false;
             this.txtFolderName.TextChanged += new System.EventHandler(this.txtFolderName_TextChanged);
             this.txtFolderName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFolderName_KeyDown);
+            this.txtFolderName.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtFolderName_PreviewKeyDown);
             this.txtFolderName.Leave += new System.EventHandler(this.txtFolderName_Leave);
             // 
             // DVBasicSDetailUC

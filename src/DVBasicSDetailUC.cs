@@ -563,6 +563,16 @@ namespace OptionDialog
             }
         }
 
+        private void txtFolderName_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            // Escape is this box's key, so that it reaches txtFolderName_KeyDown before the
+            // window's CancelButton closes the window.
+            if (e.KeyCode == Keys.Escape)
+            {
+                e.IsInputKey = true;
+            }
+        }
+
         #endregion
 
         private void txtFolderName_TextChanged(object sender, EventArgs e)
