@@ -172,7 +172,7 @@ namespace OptionDialog
             AuthorGroup = 2,
             TranscriptionistGroup = 3,
             TypistGroup = TranscriptionistGroup,
-            SystemGroup = TranscriptionistGroup
+            SystemGroup = Author
         }
 
         /// <summary>

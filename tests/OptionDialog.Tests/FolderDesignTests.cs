@@ -323,6 +323,16 @@ namespace OptionDialog.Tests
         }
 
         [Fact]
+        public void PathOfACustomFolderEditedInTheGridIsStoredWithItsSubFolder()
+        {
+            Open(Profile.Author);
+            Edit(1000, "Path", "Path", "//tmp/Dictation/Work");
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal("//tmp/Dictation/Work", Stored(1000).strPath);
+            Assert.Equal("//tmp/Dictation/Work\\Archive", Stored(100000).strPath);
+        }
+
+        [Fact]
         public void FolderHiddenByItsCheckBoxStaysHiddenAfterReopening()
         {
             Open(Profile.Author);
