@@ -308,7 +308,7 @@ namespace OptionDialog.Tests
         {
             Open(Profile.Author, objMgr =>
             {
-                RecordTo(objMgr, "/tmp/Dictation/Projects/Archive");
+                RecordTo(objMgr, "//tmp/Dictation/Projects\\Archive");
                 AddFolder(objMgr, 1002, 1);
             });
             _uc.trvSubCategory.SelectedNode = Node(1000);
