@@ -222,19 +222,10 @@ namespace OptionDialog
         /// <returns>登録否否</returns>
         private bool CheckFolderPath(string strPath)
         {
-            // Walks the tree from the first root node through NextVisibleNode, so only nodes whose
-            // parents are expanded are compared. The tree needs at least one root node, or the
-            // Nodes[0] access throws.
+            // Compares every registered folder, whether its branch of the tree is expanded or not.
             string strFolderPath = "";
-            TreeNode node = this.trvSubCategory.Nodes[0];
-            while (node != null)
+            foreach (object objOption in this._hstProperties.Values)
             {
-                // Each node's Tag must convert to the folder type used as the key in
-                // _hstProperties.
-                uint uiFolderType = Convert.ToUInt32(node.Tag);
-
-                object objOption = this._hstProperties[uiFolderType];
-
                 // The comparison is an exact, case-sensitive string match, so "C:\Data" and
                 // "c:\data\" count as different paths.
                 strFolderPath = GetFolderPath(objOption);
@@ -242,12 +233,11 @@ namespace OptionDialog
                 //結果が等しい場合NG
                 if (strFolderPath == strPath)
                 {
-                        // Returns false as soon as any visible node holds the same path, which
-                        // means the path is already taken. It returns true only when no visible
-                        // node matches.
+                        // Returns false as soon as any folder holds the same path, which
+                        // means the path is already taken. It returns true only when no folder
+                        // matches.
                         return false;
                 }
-                node = node.NextVisibleNode;
             }
 
             return true;

@@ -333,6 +333,29 @@ namespace OptionDialog.Tests
         }
 
         [Fact]
+        public void AddRefusesAFolderRegisteredUnderACollapsedBranch()
+        {
+            string strRoot = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strRoot);
+            Open(Profile.Author, objMgr => SetPath(objMgr, 3, strRoot));
+            _uc.trvSubCategory.SelectedNode = Node(1);
+            Node(1).Collapse();
+            string strTexts = Answer(() => ((Button)_uc.Controls["btnAdd"]).PerformClick(), frm =>
+            {
+                foreach (Control ctl in frm.Controls)
+                {
+                    if (ctl.GetType().Name == "FolderBrowserTreeView")
+                    {
+                        ((FolderBrowserDialog)ctl.GetType().GetField("parentDialog", Hidden).GetValue(ctl)).SelectedPath = strRoot;
+                    }
+                }
+                return (Button)frm.AcceptButton;
+            });
+            Directory.Delete(strRoot, true);
+            Assert.Equal("Fd52;", strTexts);
+        }
+
+        [Fact]
         public void FolderHiddenByItsCheckBoxStaysHiddenAfterReopening()
         {
             Open(Profile.Author);
