@@ -213,6 +213,10 @@ namespace OptionDialog
             {
                 ((FdrPrpDictationTrayClass)objFolder).Enabled = enmEnabled;
             }
+            else if (objFolder is FdrPrpOtherTraySubClass)
+            {
+                ((FdrPrpOtherTraySubClass)objFolder).Enabled.Enabled = enmEnabled;
+            }
             RefreshPropertyGrid();
         }
 
