@@ -133,12 +133,34 @@ namespace OptionDialog
         {
             TreeNode node = _ucSelected.trvSubCategory.SelectedNode;
             string strSub = node == null ? string.Empty : node.Name;
+            // Folder Design tells whether its property grid had the focus.
+            if (_ucSelected is FolderDesignSettingUC)
+            {
+                strSub = ((FolderDesignSettingUC)_ucSelected).PropertyActive;
+            }
             new OptionDialogHelp().ShowTopicHelp(this, lstCategory.SelectedItem.ToString(), strSub);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
             ShowHelp();
+        }
+
+        protected override void OnHelpRequested(HelpEventArgs hevent)
+        {
+            ShowHelp();
+            hevent.Handled = true;
+        }
+
+        // Mono raises HelpRequested on the focused control only, so F1 is taken here for the window.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.F1)
+            {
+                OnHelpRequested(new HelpEventArgs(Control.MousePosition));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         public enum CategoryType

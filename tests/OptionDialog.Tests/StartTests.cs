@@ -43,6 +43,7 @@ namespace OptionDialog.Tests
             objMgr.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "options.xml"));
             using (OptionBaseForm form = new OptionBaseForm(objMgr, OptionBaseForm.ProfileType.Author, "tester"))
             {
+                form.Show();
                 ListBox lstCategory = (ListBox)form.Controls["lstCategory"];
                 Assert.Equal(3, lstCategory.Items.Count);
                 for (int i = 0; i < lstCategory.Items.Count; i++)
