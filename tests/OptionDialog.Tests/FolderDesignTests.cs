@@ -308,7 +308,7 @@ namespace OptionDialog.Tests
         {
             Open(Profile.Author, objMgr =>
             {
-                RecordTo(objMgr, "/tmp/Dictation/Projects/Archive");
+                RecordTo(objMgr, "//tmp/Dictation/Projects\\Archive");
                 AddFolder(objMgr, 1002, 1);
             });
             _uc.trvSubCategory.SelectedNode = Node(1000);
@@ -320,6 +320,39 @@ namespace OptionDialog.Tests
             Assert.True(_form.ApplyOptions());
             Assert.Null(Stored(1002));
             Assert.NotNull(Stored(100000));
+        }
+
+        [Fact]
+        public void PathOfACustomFolderEditedInTheGridIsStoredWithItsSubFolder()
+        {
+            Open(Profile.Author);
+            Edit(1000, "Path", "Path", "//tmp/Dictation/Work");
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal("//tmp/Dictation/Work", Stored(1000).strPath);
+            Assert.Equal("//tmp/Dictation/Work\\Archive", Stored(100000).strPath);
+        }
+
+        [Fact]
+        public void AddRefusesAFolderRegisteredUnderACollapsedBranch()
+        {
+            string strRoot = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strRoot);
+            Open(Profile.Author, objMgr => SetPath(objMgr, 3, strRoot));
+            _uc.trvSubCategory.SelectedNode = Node(1);
+            Node(1).Collapse();
+            string strTexts = Answer(() => ((Button)_uc.Controls["btnAdd"]).PerformClick(), frm =>
+            {
+                foreach (Control ctl in frm.Controls)
+                {
+                    if (ctl.GetType().Name == "FolderBrowserTreeView")
+                    {
+                        ((FolderBrowserDialog)ctl.GetType().GetField("parentDialog", Hidden).GetValue(ctl)).SelectedPath = strRoot;
+                    }
+                }
+                return (Button)frm.AcceptButton;
+            });
+            Directory.Delete(strRoot, true);
+            Assert.Equal("Fd52;", strTexts);
         }
 
         [Fact]
