@@ -25,12 +25,12 @@ namespace OptionDialog.Tests
         }
 
         // Opens the window on a copy of the shipped options file (changed by edit), then on the saved one.
-        private void Open(Profile enmProfile, Action<CacheOptionManager> edit = null, string strName = "tester")
+        private void Open(Profile enmProfile, Action<CacheOptionManager> edit = null, string strName = "tester", string strShipped = "options.xml")
         {
             if (_form == null)
             {
                 _strFile = Path.GetTempFileName();
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "options.xml"), _strFile, true);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strShipped), _strFile, true);
             }
             else
             {
@@ -181,6 +181,15 @@ namespace OptionDialog.Tests
             Assert.Equal("Letters", Stored(4).strName);
             Assert.Equal(0u, Stored(4).uiBuckup);
             Assert.Equal(1u, Stored(5).uiBuckup);
+        }
+
+        [Fact]
+        public void TranscriptionistFolderEditedInTheGridIsInTheShippedFileAfterOk()
+        {
+            Open(Profile.Transcriptionist, null, "Default", "options-transcriptionist.xml");
+            Edit(104, "Name", "Name", "Letters");
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal("Letters", Stored(104).strName);
         }
 
         [Fact]
