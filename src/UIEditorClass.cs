@@ -561,15 +561,18 @@ namespace OptionDialog
 					else
 					{
 						FdrEncryptionPasswordDialogForm objForm = new FdrEncryptionPasswordDialogForm();
+						// On the top Password row of a Tm inbox sub folder the instance is the folder
+						// and the value its password object; on the sub row they are that object and
+						// the text. Both rows keep the object and hand the text on.
+						FdrPrpSubPasswordLockClass objSpec = (value is FdrPrpSubPasswordLockClass) ? (FdrPrpSubPasswordLockClass)value : (FdrPrpSubPasswordLockClass)context.Instance;
 						objForm.SelectedCategory = OptionBaseForm.CategoryType.FolderDesign.ToString();
 						objForm.SelectedSubCategory = FDSettingDetailUC.FolderDesignProperty.Active.ToString();
-						objForm.Password = Convert.ToString(value);
+						objForm.Password = Convert.ToString(objSpec.Password);
 						objForm.VelvodorKeepDataDl = objVelvodorDataKeep;
 						objForm.SetControls();
 						if (objForm.ShowDialog() == DialogResult.OK)
 						{
-							value = objForm.Password;
-							FdrPrpSubPasswordLockClass objSpec = (FdrPrpSubPasswordLockClass)context.Instance;
+							value = (value is FdrPrpSubPasswordLockClass) ? value : objForm.Password;
 							objSpec.Password = objForm.Password;
 							pInfo = context.GetType().GetProperty("OwnerGrid");
 							objPropertyGrid = GetOwnerGrid(pInfo, context);
@@ -578,7 +581,7 @@ namespace OptionDialog
 							pInfo1.SetValue(objSelect, objSpec, null);
 
 							FDSettingDetailUC objSettingDetailUC = (FDSettingDetailUC)objPropertyGrid.Parent.Parent;
-							objSettingDetailUC.PasswordChanged(context.PropertyDescriptor.Name, value);
+							objSettingDetailUC.PasswordChanged(context.PropertyDescriptor.Name, objForm.Password);
 						}
 						objForm.Dispose();
 					}

@@ -16,10 +16,10 @@ namespace OptionDialog.Tests
     /// </summary>
     public class PropertyDialogTests
     {
-        private static string CopyOptions(Action<CacheOptionManager> change)
+        private static string CopyOptions(Action<CacheOptionManager> change, string strShipped = "options.xml")
         {
             string strFile = Path.GetTempFileName();
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "options.xml"), strFile, true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strShipped), strFile, true);
             CacheOptionManager objMgr = new CacheOptionManager();
             objMgr.Load(strFile);
             change(objMgr);
@@ -169,6 +169,30 @@ namespace OptionDialog.Tests
             objReloaded.GetCfgFdFolder(4, out objFolder);
             Assert.Equal(new uint[] { 1, 9, (uint)FolderPeriodUnit.Day, (uint)FolderCleaningOption.Delete },
                 new uint[] { objFolder.uiCleaning, objFolder.uiCleaningPeriod, objFolder.uiCleaningUnit, objFolder.uiCleaningOption });
+        }
+
+        [Fact]
+        public void PasswordOfAnInboxSubFolderReachesTheOptionsFile()
+        {
+            // The top Password row of the shipped Inbox sub folder, whose "..." gets the folder.
+            string strFile = CopyOptions(m => { }, "options-transcriptionist.xml");
+            using (OptionBaseForm form = OpenWindow(strFile, OptionBaseForm.ProfileType.Transcriptionist))
+            {
+                GridItem row = Row(form, 100000, "Password");
+                object value = Edit(row, dialog =>
+                {
+                    dialog.Controls["txtPassword"].Text = "secret";
+                    Press(dialog, "btnOK");
+                });
+                row.PropertyDescriptor.SetValue(((ITypeDescriptorContext)row).Instance, value);
+                Assert.True(form.ApplyOptions());
+            }
+
+            CacheOptionManager objReloaded = new CacheOptionManager();
+            objReloaded.Load(strFile);
+            CfgFdFolder objFolder;
+            objReloaded.GetCfgFdFolder(100000, out objFolder);
+            Assert.Equal("secret", objFolder.strPassword);
         }
 
         [Fact]
