@@ -459,8 +459,13 @@ namespace OptionDialog
 			switch (strName)
 			{
 				case "SupportDocumentType":
-					// ToString is called directly, so a null objValue throws here.
-					FdrPrpOtherTraySubClass.SupportDocumentType.SupportDocumentType = objValue.ToString();
+					// The dialog gives the text; the grid's notice after it gives the row's object,
+					// which already holds that text. ToString is called directly, so a null
+					// objValue throws here.
+					if (!(objValue is FdrPrpSubDocTypeLockClass))
+					{
+						FdrPrpOtherTraySubClass.SupportDocumentType.SupportDocumentType = objValue.ToString();
+					}
 					break;
 				default:
 					break;
