@@ -813,10 +813,36 @@ namespace OptionDialog
             }
             else
             {
-                // 変更
-                // A stored sub folder is written to its own record, so its own password and
-                // notification stay with it as its name and path do.
-                ret = ((IOptionManager)CacheOptMgr).GetCfgFdFolder(objData.uiFolderType, out clsFolder);
+                // 変更 ただし、製品値なら変更禁止、数値取得失敗の場合の作成は触る事が無い
+                // 製品値なら変更禁止
+                if ((objData.uiFolderType >= cCUSTOMSUBFOLDER) && (bln != false))
+                {
+                    ret = ((IOptionManager)CacheOptMgr).CreateCfgFdFolder(out clsFolder);
+
+                    // 新規作成として扱う
+                    objData.blnIsNewFolder = true;
+
+                    // 通知使わない。設定してない場合は親のみ
+                    clsFolder.uiParent = objData.uiParentFolder;
+
+                   //使用しなくなる親フォルダだったカスタムフォルダを子フォルダに変える
+                    ChangeParentType(clsFolder.uiType, uiFolderType, false);
+
+                     //表示上でのカスタムフォルダプロパティを紐づけるカスタムフォルダ番号を変更する
+                    objData.uiFolderType = clsFolder.uiType;
+
+                    //変更ツリーノードフォルダ情報とキー、ツリー上のノードのカスタムフォルダ番号（Tag)を変える
+                    _hstProperties.Remove(uiFolderType);
+                    _hstProperties.Add(clsFolder.uiType, objData);
+
+                    TreeNode[] ChildNode = trvSubCategory.Nodes.Find(objData.uiCustomNumer.ToString(), true);
+
+                    ChildNode[0].Tag = Convert.ToString(clsFolder.uiType);
+                }
+                else
+                {
+                    ret = ((IOptionManager)CacheOptMgr).GetCfgFdFolder(objData.uiFolderType, out clsFolder);
+                }
             }
             if (ret != Return.SUCCESS)
             {

@@ -50,9 +50,14 @@ namespace OptionDialog
                     ucFolderDesign.OlyKeepDataDl = new GlossaryLibrary.api("Dl");
                     // New folders are numbered on from the highest stored folder number, in the range
                     // of the sub folders.
-                    CfgFdFolder objNext;
-                    _objCacheOptMgr.CreateCfgFdFolder(out objNext);
-                    ucFolderDesign.CustomFolderType = Math.Max(objNext.uiType, FolderDesignSettingUC.cCUSTOMSUBFOLDER);
+                    ArrayList aryFolders = new ArrayList();
+                    _objCacheOptMgr.GetCfgFdFolderList(ref aryFolders);
+                    uint uiNext = FolderDesignSettingUC.cCUSTOMSUBFOLDER;
+                    foreach (CfgFdFolder objFolder in aryFolders)
+                    {
+                        uiNext = Math.Max(uiNext, objFolder.uiType + 1);
+                    }
+                    ucFolderDesign.CustomFolderType = uiNext;
                     ucFolderDesign.ReturnBtnClicked += new SimpleEventHandler(FolderDesign_ReturnBtnClicked);
                     ucPage = ucFolderDesign;
                     break;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml;
 
@@ -120,13 +121,18 @@ namespace OptionManagement
 			return -1;
 		}
 
-		// Folder design
+		// Folder design: custom folders are numbered from 1000, the sub folders from 100000.
+		private const uint cCustomSubFolder = 100000;
+
 		public Return CreateCfgFdFolder(out CfgFdFolder objFolder)
 		{
 			uint uiType = 999;
 			foreach (CfgFdFolder objStored in _objData.arrFdFolder)
 			{
-				uiType = Math.Max(uiType, objStored.uiType);
+				if (objStored.uiType < cCustomSubFolder)
+				{
+					uiType = Math.Max(uiType, objStored.uiType);
+				}
 			}
 			objFolder = new CfgFdFolder();
 			objFolder.uiType = uiType + 1;
@@ -177,9 +183,10 @@ namespace OptionManagement
 			return GetCfgFdFolder(uiType, out objFolder);
 		}
 
+		// In folder number order: the fixed folders, the custom folders, then the sub folders.
 		public Return GetCfgFdFolderList(ref ArrayList aryList)
 		{
-			aryList = CopyList(_objData.arrFdFolder);
+			aryList = new ArrayList(CopyList(_objData.arrFdFolder).Cast<CfgFdFolder>().OrderBy(objFolder => objFolder.uiType).ToArray());
 			return Return.Success;
 		}
 

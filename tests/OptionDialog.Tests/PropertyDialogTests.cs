@@ -219,11 +219,11 @@ namespace OptionDialog.Tests
                 Assert.True(form.ApplyOptions());
             }
 
-            CacheOptionManager objReloaded = new CacheOptionManager();
-            objReloaded.Load(strFile);
-            CfgFdFolder objFolder;
-            objReloaded.GetCfgFdFolder(100000, out objFolder);
-            Assert.Equal("secret", objFolder.strPassword);
+            // Reopened, the folder shows its password.
+            using (OptionBaseForm form = OpenWindow(strFile, OptionBaseForm.ProfileType.Transcriptionist))
+            {
+                Assert.Equal("secret", Row(form, 100000, "Password.Password").Value);
+            }
         }
 
         [Fact]
