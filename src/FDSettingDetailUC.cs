@@ -217,6 +217,14 @@ namespace OptionDialog
             {
                 ((FdrPrpOtherTraySubClass)objFolder).Enabled.Enabled = enmEnabled;
             }
+            else if (objFolder is FdrPrpDmCustomSubFolderClass)
+            {
+                ((FdrPrpDmCustomSubFolderClass)objFolder).Enabled.Enabled = enmEnabled;
+            }
+            else if (objFolder is FdrPrpTmCustomSubFolderClass)
+            {
+                ((FdrPrpTmCustomSubFolderClass)objFolder).blnEnabled = enmEnabled;
+            }
             RefreshPropertyGrid();
         }
 
