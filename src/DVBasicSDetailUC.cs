@@ -132,6 +132,7 @@ namespace OptionDialog
                 if (!CheckSameNameJobData(arrAuthorIdList))
                 {
                     // Author ID Jobテーブルに入力したAuthordIDのJobがあったらエラー
+                    _blnDataLoading = false;
                     return false;
                 }
 
@@ -237,7 +238,7 @@ namespace OptionDialog
 
             this._clsCfgDvElmtBasic.arrFolderList = arrFl;
             // Author ID変更チェックボックス
-            this._clsCfgDvElmtBasic.uiAuthorIDTransferValue = Convert.ToUInt32(this._blnAuthorIDTransfer);
+            this._clsCfgDvElmtBasic.uiAuthorIDTransferValue = Convert.ToUInt32(this._blnAuthorIDTransfer || strBackupAuthorID != this._clsCfgDvElmtBasic.strAuthorID);
 
             // _strElementKey comes from LoadOptions. If this runs before a load, the basic element
             // is stored under an empty key.
