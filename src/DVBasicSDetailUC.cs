@@ -98,6 +98,11 @@ namespace OptionDialog
                 return false;
             }
 
+            if (_clsCfgDvElmtBasic == null)
+            {
+                return false;
+            }
+
             // Captured before any edits so that, after a successful save, listeners are notified
             // only if the stored author ID actually differs from this value.
             string strBackupAuthorID = _clsCfgDvElmtBasic.strAuthorID;

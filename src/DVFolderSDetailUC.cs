@@ -57,6 +57,11 @@ namespace OptionDialog
                 return false;
             }
 
+            if (_objCfgDvElmtFolder == null)
+            {
+                return false;
+            }
+
             ArrayList arrFolderList = new ArrayList();
             for (int i = 0; i < _arrFolderData.Count; i++)
             {

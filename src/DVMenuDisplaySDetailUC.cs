@@ -90,6 +90,11 @@ namespace OptionDialog
                 return false;
             }
 
+            if (this._objCfgDvElmtDisplay == null)
+            {
+                return false;
+            }
+
             // [Display Item at Stop/Play]
             if (rbtRecDate.Checked)
             {

@@ -86,6 +86,11 @@ namespace OptionDialog
 				return false;
 			}
 
+			if(_objCfgDvElmtRecording == null || _strElementKey == null)
+			{
+				return false;
+			}
+
 			// Anything other than LP is saved as SP, and anything other than Dictation as
 			// Conference, so each group writes one of exactly two values.
 			_objCfgDvElmtRecording.uiDSSRecordingMode = Convert.ToUInt32(this.rbtFormatLP.Checked ? DeviceDSSRecordingMode.LP : DeviceDSSRecordingMode.SP);

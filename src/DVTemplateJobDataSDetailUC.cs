@@ -124,6 +124,7 @@ namespace OptionDialog
             #region 確認登録処理
             if (CacheOptMgr.GetCfgDvDevice(DeviceName, out _objCfgDvDevice) !=
                 OptionManagement.Return.OK) return false;
+            if (_objCfgDvElmtTmpJobData == null) return false;
 
             string strAuthorIDCheckedItem = string.Empty;
             System.Collections.ArrayList arrAuthorIDTemp;

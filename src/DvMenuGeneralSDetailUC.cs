@@ -125,6 +125,11 @@ namespace OptionDialog
                 return false;
             }
 
+            if (_objCfgDvElmtGeneral == null)
+            {
+                return false;
+            }
+
             // The values written here go into the element object obtained in LoadOptions, which is
             // then put back under its original key below.
             if (rbtBeepSoundOff.Checked)
