@@ -740,7 +740,7 @@ namespace OptionDialog
 
             // Email（代替）設定
 
-            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)(objData.AutoSendViaEmail.Enabled))
+            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)(objData.AutoSendViaEmailAlt.Enabled))
             {
                 return false;
             }
@@ -1097,7 +1097,7 @@ namespace OptionDialog
 
             // Email（代替）設定
 
-            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)(objData.AutoSendViaEmail.Enabled))
+            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)(objData.AutoSendViaEmailAlt.Enabled))
             {
                 return false;
             }
