@@ -109,7 +109,7 @@ namespace OptionDialog
             }
             // The alternative mail settings are compared against their own saved block, using the
             // same conversions as the primary mail block.
-            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)objData.AutoSendViaEmail.Enabled ||
+            if (objSourceFolder.clsAlternativeAutoMail.uiEnable != (uint)objData.AutoSendViaEmailAlt.Enabled ||
                     objSourceFolder.clsAlternativeAutoMail.uiMailProfile != ((IOptionManager)CacheOptMgr).GetCfgMfEmailProfileNameToId(objData.AutoSendViaEmailAlt.Profile) ||
                     objSourceFolder.clsAlternativeAutoMail.strMailTo != ConvertCustomEmailDataToSaveData(objData.AutoSendViaEmailAlt.TO) ||
                     objSourceFolder.clsAlternativeAutoMail.strMailCc != ConvertCustomEmailDataToSaveData(objData.AutoSendViaEmailAlt.CC) ||
