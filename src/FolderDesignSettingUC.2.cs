@@ -274,7 +274,7 @@ namespace OptionDialog
                                     // Recording the sub folder here keeps LoadFolderList from
                                     // overwriting its moved password and notification with values
                                     // pushed down from a parent.
-                                    _hstPassFolderList.Add(objTempFolder.uiType, objTempFolder);
+                                    _hstPassFolderList[objTempFolder.uiType] = objTempFolder;
                                     break;
                                 }
                             }
@@ -324,7 +324,7 @@ namespace OptionDialog
                                 {
                                     // ハッシュの更新と移動パスの保持
                                     CopyToCustomSubFolder(objFolder, objTempFolder);
-                                    _hstPassFolderList.Add(objTempFolder.uiType, objTempFolder);
+                                    _hstPassFolderList[objTempFolder.uiType] = objTempFolder;
                                     break;
                                 }
                             }
