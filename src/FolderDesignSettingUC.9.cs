@@ -90,8 +90,8 @@ namespace OptionDialog
 			TreeNode	tnNode = trvSubCategory.Nodes[0];
 			uint		uiFolder;
 
-			// The walk goes to the first child, then the next sibling, then the next visible node,
-			// so parents are written before their children.
+			// The walk goes to the first child, then the next sibling, then the next sibling of the
+			// nearest ancestor that has one, so parents are written before their children.
 			while(tnNode != null)
 			{
 				// Each node's Tag holds the folder type id that keys _hstProperties. A Tag that is
@@ -148,7 +148,12 @@ namespace OptionDialog
 				else if(tnNode.NextNode != null)
 					tnNode = tnNode.NextNode;
 				else
-					tnNode = tnNode.NextVisibleNode;
+				{
+					while(tnNode != null && tnNode.NextNode == null)
+						tnNode = tnNode.Parent;
+					if(tnNode != null)
+						tnNode = tnNode.NextNode;
+				}
 			}
 
 			// Second pass. It covers every entry in _hstProperties, not only the nodes visited
