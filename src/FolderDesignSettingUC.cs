@@ -594,7 +594,7 @@ namespace OptionDialog
 		public void RemoveEmailProfile(string strProfile)
 		{
 			// êÊì™ÉmÅ[ÉhÇÃégópÇåpè≥
-			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = tn.NextVisibleNode)
+			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = GetNextNode(tn))
 			{
 				// A node Tag holds the key into _hstProperties; the node Name holds the folder
 				// number passed along for the folder-level update.
@@ -643,7 +643,7 @@ namespace OptionDialog
 		public void RemoveFTPProfile(string strProfile)
 		{
 			// êÊì™ÉmÅ[ÉhÇÃégópÇåpè≥
-			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = tn.NextVisibleNode)
+			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = GetNextNode(tn))
 			{
 				uint uiTag = System.Convert.ToUInt32(tn.Tag);
 
@@ -688,7 +688,7 @@ namespace OptionDialog
 			CfgMfEmailProfile objProfile = (CfgMfEmailProfile)objValue;
 
 			// êÊì™ÉmÅ[ÉhÇÃégópÇåpè≥
-			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = tn.NextVisibleNode)
+			for (TreeNode tn = trvSubCategory.Nodes[0]; tn != null; tn = GetNextNode(tn))
 			{
 				uint uiTag = System.Convert.ToUInt32(tn.Tag);
 
@@ -871,6 +871,26 @@ namespace OptionDialog
 			}
 
 			return path;
+		}
+
+		/// <summary>
+		/// Returns the next node in tree order, including nodes under collapsed branches.
+		/// </summary>
+		private static TreeNode GetNextNode(TreeNode tn)
+		{
+			if (tn.Nodes.Count > 0)
+			{
+				return tn.Nodes[0];
+			}
+			while (tn != null)
+			{
+				if (tn.NextNode != null)
+				{
+					return tn.NextNode;
+				}
+				tn = tn.Parent;
+			}
+			return null;
 		}
 		#endregion
 
