@@ -56,7 +56,7 @@ namespace OptionDialog
     public struct SHFILEINFO
     {
         public IntPtr hIcon;
-        public IntPtr iIcon;
+        public int iIcon;
         public uint dwAttributes;
         /// <summary>
         /// ByValTStr keeps the text inline as a fixed buffer of 260 characters, the shell's path
