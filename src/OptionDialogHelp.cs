@@ -444,8 +444,8 @@ namespace OptionDialog
 
                 // The Hashtable indexer returns null for a missing key but throws
                 // ArgumentNullException for a null key. A null subcategory in this category
-                // therefore throws instead of falling back.
-                if (hashID[strSelectedSub] != null)
+                // is therefore checked before the lookup and treated as unmapped.
+                if (strSelectedSub != null && hashID[strSelectedSub] != null)
                 {
                     // The values are boxed ints, so the unboxing cast must be to int exactly.
                     ShowHelpTopicId((int)hashID[strSelectedSub]);
