@@ -194,14 +194,20 @@ namespace OptionDialog.Tests
         public void BasicRewritesOnlyTheEnabledJobEntriesAndAnEmptyIdTakesTheLastEnabledOne()
         {
             Open();
-            CfgDvDevice objDevice;
+            TextBox txtAuthorID = Find<TextBox>(Page<DVBasicSDetailUC>("Basic"), "txtAuthorID");
+            CfgDvDevice objDevice = SaveAndReload();
+            Assert.Equal(0u, Elem<CfgDvElmtBasic>(objDevice, CfgDvDevice.DeviceElemantType.Basic).uiAuthorIDTransferValue);
             _ucDevice.CacheOptMgr.GetCfgDvDevice("Recorder", out objDevice);
             CfgDvId objId = new CfgDvId();
             objId.strId = "AUTHOR3";
             objId.uiIdEnable = 1;
             Elem<CfgDvElmtTmpJobData>(objDevice, CfgDvDevice.DeviceElemantType.AutherIdJob).arrAuthorIdList.Add(objId);
             _ucDevice.CacheOptMgr.SetCfgDvDevice(objDevice);
-            TextBox txtAuthorID = Find<TextBox>(Page<DVBasicSDetailUC>("Basic"), "txtAuthorID");
+
+            // Without typing, the ID the job table now gives is marked for transfer.
+            objDevice = SaveAndReload();
+            Assert.Equal("AUTHOR3", Elem<CfgDvElmtBasic>(objDevice, CfgDvDevice.DeviceElemantType.Basic).strAuthorID);
+            Assert.Equal(1u, Elem<CfgDvElmtBasic>(objDevice, CfgDvDevice.DeviceElemantType.Basic).uiAuthorIDTransferValue);
 
             txtAuthorID.Text = "";
             objDevice = SaveAndReload();

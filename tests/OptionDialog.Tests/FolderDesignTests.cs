@@ -184,9 +184,30 @@ namespace OptionDialog.Tests
         }
 
         [Fact]
+        public void FolderWithOnlyItsAlternativeMailTickedIsStored()
+        {
+            Open(Profile.Author);
+            Edit(5, "AutoSendViaEmailAlt", "Enabled", YesNoType.Yes);
+            Edit(1000, "AutoSendViaEmailAlt", "Enabled", YesNoType.Yes);
+            Assert.True(_form.ApplyOptions());
+            Assert.Equal(1u, Stored(100000).clsAlternativeAutoMail.uiEnable);
+            Assert.Equal(1u, Stored(5).clsAlternativeAutoMail.uiEnable);
+            Assert.Equal(1u, Stored(1000).clsAlternativeAutoMail.uiEnable);
+        }
+
+        [Fact]
         public void TranscriptionistFolderEditedInTheGridIsInTheShippedFileAfterOk()
         {
-            Open(Profile.Transcriptionist, null, "Default", "options-transcriptionist.xml");
+            // Two old custom records of the Inbox sub folder's path are folded into it.
+            Open(Profile.Transcriptionist, objMgr =>
+            {
+                CfgFdFolder objSub;
+                objMgr.GetCfgFdFolder(100000, out objSub);
+                AddFolder(objMgr, 1100, 110);
+                AddFolder(objMgr, 1101, 110);
+                SetPath(objMgr, 1100, objSub.strPath);
+                SetPath(objMgr, 1101, objSub.strPath);
+            }, "Default", "options-transcriptionist.xml");
             Edit(104, "Name", "Name", "Letters");
             Assert.True(_form.ApplyOptions());
             Assert.Equal("Letters", Stored(104).strName);
