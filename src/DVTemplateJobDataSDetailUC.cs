@@ -511,13 +511,11 @@ namespace OptionDialog
         // 選択中デバイスID情報表示状態更新処理
         private void DataToControlDataGridView()
         {
-            ArrayList arrListUC1 = new ArrayList();
-            arrListUC1 = _objCfgDvElmtTmpJobData.arrAuthorIdList;
+            ArrayList arrListUC1 = _objCfgDvElmtTmpJobData.arrAuthorIdList;
 
             dgrdAuthorID.InitView(arrListUC1);
 
-            ArrayList arrListUC2 = new ArrayList();
-            arrListUC2 = _objCfgDvElmtTmpJobData.arrWorkTypeIdList;
+            ArrayList arrListUC2 = _objCfgDvElmtTmpJobData.arrWorkTypeIdList;
 
             dgrdWorktype.InitView(arrListUC2);
         }

@@ -40,17 +40,17 @@ namespace OptionDialog
                     // The hashtable keys are boxed uint values. A boxed int 11 does not equal a
                     // boxed 11u as a key, so the lookup would return null and the later member
                     // access would throw.
-                    Outbox = (FdrPrpOutboxClass)_hstProperties[(object)11u];
-                    SendViaEmail = (FdrPrpOutboxClass)_hstProperties[(object)12u];
-                    SendViaFTP = (FdrPrpOutboxClass)_hstProperties[(object)13u];
+                    Outbox = (FdrPrpOutboxClass)_hstProperties[11u];
+                    SendViaEmail = (FdrPrpOutboxClass)_hstProperties[12u];
+                    SendViaFTP = (FdrPrpOutboxClass)_hstProperties[13u];
                     break;
                 case OptionBaseForm.ProfileType.TYPIST:
                 case OptionBaseForm.ProfileType.TypistGroup://TypistGroupと同様にする 20140325
                 default:
                     uiDocument = 111;
-                    Outbox = (FdrPrpOutboxClass)_hstProperties[(object)111u];
-                    SendViaEmail = (FdrPrpOutboxClass)_hstProperties[(object)112u];
-                    SendViaFTP = (FdrPrpOutboxClass)_hstProperties[(object)113u];
+                    Outbox = (FdrPrpOutboxClass)_hstProperties[111u];
+                    SendViaEmail = (FdrPrpOutboxClass)_hstProperties[112u];
+                    SendViaFTP = (FdrPrpOutboxClass)_hstProperties[113u];
                     break;
             }
 
@@ -112,8 +112,8 @@ namespace OptionDialog
             {
                 case OptionBaseForm.ProfileType.WD:
                 case OptionBaseForm.ProfileType.AuthorGroup://AuthorGroupと同様にする 20140325
-                    DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[(object)18u];
-                    mdtMyDocument = (FdrPrpMyDocumentClass)_hstProperties[(object)19u];
+                    DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[18u];
+                    mdtMyDocument = (FdrPrpMyDocumentClass)_hstProperties[19u];
                     // In the WD and AuthorGroup set, 18 and 19 mirror each other. Whichever key
                     // changed is copied onto the other, both in the tree node and in the stored
                     // Enabled value.
@@ -152,12 +152,12 @@ namespace OptionDialog
                 case OptionBaseForm.ProfileType.TYPIST:
                 case OptionBaseForm.ProfileType.TypistGroup://TypistGroupと同様にする 20140325
                 default:
-                    DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[(object)119u];
-                    mdtMyDocument = (FdrPrpMyDocumentClass)_hstProperties[(object)120u];
-                    outOutbox = (FdrPrpOutboxClass)_hstProperties[(object)121u];
-                    emailOutbox = (FdrPrpTMOutboxClass)_hstProperties[(object)122u];
-                    ftpOutbox = (FdrPrpTMOutboxClass)_hstProperties[(object)123u];
-                    otothOtherTray = (FdrPrpOtherTrayClass)_hstProperties[(object)124u];
+                    DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[119u];
+                    mdtMyDocument = (FdrPrpMyDocumentClass)_hstProperties[120u];
+                    outOutbox = (FdrPrpOutboxClass)_hstProperties[121u];
+                    emailOutbox = (FdrPrpTMOutboxClass)_hstProperties[122u];
+                    ftpOutbox = (FdrPrpTMOutboxClass)_hstProperties[123u];
+                    otothOtherTray = (FdrPrpOtherTrayClass)_hstProperties[124u];
                     // Changing 119 pushes its state to every dependent, 120 through 124. Each
                     // node's checkbox is set from 119 by SetDocumentTrayOptionChanged before the
                     // stored value is copied.
@@ -440,7 +440,7 @@ namespace OptionDialog
         /// </summary>
         private void SetDocumentTrayOptionChanged(uint uiDocument)
         {
-            FdrPrpDocumentTrayClass DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[(object)119u];
+            FdrPrpDocumentTrayClass DocumentTray = (FdrPrpDocumentTrayClass)_hstProperties[119u];
             TreeNode trnNode = this.trvSubCategory.Nodes.Find(uiDocument.ToString(), true)[0];
 
             if (DocumentTray.Enabled.Enabled == YesNoType.Yes)
@@ -458,7 +458,7 @@ namespace OptionDialog
         /// </summary>
         private void SetOutBoxOptionChange(uint uiDocument)
         {
-            FdrPrpOutboxClass Outbox = (FdrPrpOutboxClass)_hstProperties[(object)121u];
+            FdrPrpOutboxClass Outbox = (FdrPrpOutboxClass)_hstProperties[121u];
             TreeNode trnNode = this.trvSubCategory.Nodes.Find(uiDocument.ToString(), true)[0];
 
             if (Outbox.Enabled.Enabled == YesNoType.Yes)
@@ -476,7 +476,7 @@ namespace OptionDialog
         /// </summary>
         private void SetEMailOptionChange(uint uiDocument)
         {
-            FdrPrpTMOutboxClass emailOutbox = (FdrPrpTMOutboxClass)_hstProperties[(object)122u];
+            FdrPrpTMOutboxClass emailOutbox = (FdrPrpTMOutboxClass)_hstProperties[122u];
             TreeNode trnNode = this.trvSubCategory.Nodes.Find(uiDocument.ToString(), true)[0];
 
             if (emailOutbox.Enabled.Enabled == YesNoType.Yes)

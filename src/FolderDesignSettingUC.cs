@@ -393,8 +393,7 @@ namespace OptionDialog
 					// when the folder types were collected before the save.
 					for (int j = 0; j < aryChgAutoCFolderNo.Count; j++)
 					{
-						OptionManagement.CfgWfRule objgCfgWfRule = new CfgWfRule();
-						objgCfgWfRule = (CfgWfRule)objCfgWfAutoC.cntAutomaticCollectionRuleList[j];
+						OptionManagement.CfgWfRule objgCfgWfRule = (CfgWfRule)objCfgWfAutoC.cntAutomaticCollectionRuleList[j];
 						// A rule whose folder did not resolve keeps its old path; all other rules
 						// get the path now mapped to their folder type.
 						if ((uint)aryChgAutoCFolderNo[j] != uint.MaxValue) objgCfgWfRule.strFolder = _ucSettingDetail.GetFolderIDtoPATH((uint)aryChgAutoCFolderNo[j]);
@@ -430,10 +429,8 @@ namespace OptionDialog
 					System.Collections.ArrayList aryctgRemovalRule = new System.Collections.ArrayList();
 					for (int j = 0; j < aryChgAutoAFolderNo.Count; j++)
 					{
-						OptionManagement.CfgWfAuthorRuleDetail objCfgWfAuthorRuleDetail = new CfgWfAuthorRuleDetail();
-						// The existing detail object is edited in place; the instance made on the
-						// line above is discarded.
-						objCfgWfAuthorRuleDetail = (CfgWfAuthorRuleDetail)objCfgWfAutoA.cntAuthorRuleList[j];
+						// The existing detail object is edited in place.
+						OptionManagement.CfgWfAuthorRuleDetail objCfgWfAuthorRuleDetail = (CfgWfAuthorRuleDetail)objCfgWfAutoA.cntAuthorRuleList[j];
 						if ((uint)aryChgAutoAFolderNo[j] != uint.MaxValue)
 						{
 							objCfgWfAuthorRuleDetail.strDestinationFolder = _ucSettingDetail.GetFolderIDtoPATH((uint)aryChgAutoAFolderNo[j]);
