@@ -664,7 +664,7 @@ namespace OptionDialog
 
 					// Key 1 must already be in the table or the cast gets null; the same holds for
 					// key 101 on the transcription side.
-					dmCustClass.Parent = (FdrPrpBaseClass)_hstProperties[1u];
+					dmCustClass.Parent = (FdrPrpBaseClass)_hstProperties[(uint)OptionManagement.FolderType.GeneralFolderF];
 					// プロパティ保存
 					_hstProperties.Add(_uiCustomFolderType, dmCustClass);
 					// GroupSettingのときは共通フォルダ先以下は入力不可
@@ -812,7 +812,7 @@ namespace OptionDialog
 					
 					// プロパティ保存
 					_hstProperties.Add(_uiCustomFolderType, tmCustFolderClass);
-					tmCustFolderClass.Parent = (FdrPrpBaseClass)_hstProperties[101u];
+					tmCustFolderClass.Parent = (FdrPrpBaseClass)_hstProperties[(uint)OptionManagement.FolderType.TMGeneralBoxF];
 					
 					// GroupSettingのときは共通フォルダ先以下は入力不可
 					SubFolderAttrSetProperty(tmCustFolderClass.Path.Path, _uiCustomFolderType);

@@ -332,7 +332,7 @@ namespace OptionDialog
                 ret = ((IOptionManager)CacheOptMgr).GetCfgFdFolder(objData.uiParentFolder, false, out clsFolder);
                 //親フォルダのフォルダタイプが1000番未満なら、親を返さない、固定親フォルダ
                 //親フォルダなので親フォルダのカスタム設定番号を親フォルダのフォルダタイプに設定する
-                if (objData.uiParentFolder == 1)
+                if (objData.uiParentFolder == (uint)FolderType.GeneralFolderF)
                 {
                     FdrPrpDmCustomFolderClass objDatas = (FdrPrpDmCustomFolderClass)_hstProperties[objData.uiParentFolder];
                     clsFolder.uiParent = objDatas.uiFolderType;
