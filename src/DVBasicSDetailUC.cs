@@ -245,8 +245,7 @@ namespace OptionDialog
             // Author ID変更チェックボックス
             this._clsCfgDvElmtBasic.uiAuthorIDTransferValue = Convert.ToUInt32(this._blnAuthorIDTransfer || strBackupAuthorID != this._clsCfgDvElmtBasic.strAuthorID);
 
-            // _strElementKey comes from LoadOptions. If this runs before a load, the basic element
-            // is stored under an empty key.
+            // _strElementKey comes from LoadOptions, which also set the basic element.
             hstEleMentList[this._strElementKey] = this._clsCfgDvElmtBasic;
             _clsCfgDvDevice.hstElementList = hstEleMentList;
 
