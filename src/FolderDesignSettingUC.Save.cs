@@ -148,12 +148,7 @@ namespace OptionDialog
 				else if(tnNode.NextNode != null)
 					tnNode = tnNode.NextNode;
 				else
-				{
-					while(tnNode != null && tnNode.NextNode == null)
-						tnNode = tnNode.Parent;
-					if(tnNode != null)
-						tnNode = tnNode.NextNode;
-				}
+					tnNode = GetNextNode(tnNode);
 			}
 
 			// Second pass. It covers every entry in _hstProperties, not only the nodes visited
