@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing.Design;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -149,6 +150,8 @@ namespace OptionDialog.Tests
             string strFile = CopyOptions(m => { });
             using (OptionBaseForm form = OpenWindow(strFile, OptionBaseForm.ProfileType.Author))
             {
+                // The Target row under Cleaning offers its own "..." button.
+                Assert.Equal(UITypeEditorEditStyle.Modal, new UIEditorClass().GetEditStyle((ITypeDescriptorContext)Row(form, 4, "Cleaning.Target")));
                 GridItem row = Row(form, 4, "Cleaning");
                 object value = Edit(row, dialog =>
                 {
